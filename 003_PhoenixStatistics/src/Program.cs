@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+using PhoenixDLL.Class;
+using PhoenixStatistics.GUI;
+
+namespace PhoenixStatistics
+{
+    static class Program
+    {
+        /// <summary>
+        /// Point d'entrée principal de l'application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Application.Run(new fr_Main());
+
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Utils.Logs
+{
+	public enum LogType
+	{
+		Error ,
+		Warning ,
+		Miscellaneous ,
+		Information ,
+		Debug
+	}
+}
