@@ -399,7 +399,7 @@ namespace PhoenixPrescription.GUI
             catch (Exception ex)
             {
                 MessageBox.Show("Impossible d'ouvrir le document MSWord!", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Utils.Logs.Log.Instance.Write(ex, this, Utils.Logs.LogType.ERROR);
+                Utils.Logs.Log.Instance.Write(ex, this, Utils.Logs.LogType.Error);
             }
         }
         private void MenuClick_AddReput(object sender, EventArgs e)

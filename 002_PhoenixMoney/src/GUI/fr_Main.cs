@@ -232,7 +232,7 @@ namespace PhoenixMoney.GUI
                 MessageBox.Show("Une erreur est intervenue pendant la mise à jour.\r\n" + err.Message,
                     "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                Log.Instance.Write(err.Message, "PhoenixMoney.GUI.fr_Main.btn_Pay_Click()", LogType.FATAL);
+                Log.Instance.Write(err.Message, "PhoenixMoney.GUI.fr_Main.btn_Pay_Click()", LogType.Fatal);
             }
 
             // On reset les valeurs

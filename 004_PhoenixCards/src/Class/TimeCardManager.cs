@@ -117,7 +117,7 @@ namespace PhoenixCards.Class
                 }
                 catch (Exception vException)
                 {
-                    Utils.Logs.Log.Instance.Write(vException, this, Utils.Logs.LogType.Erreur);
+                    Utils.Logs.Log.Instance.Write(vException, this, Utils.Logs.LogType.Error);
                     return -1;
                 }
             }

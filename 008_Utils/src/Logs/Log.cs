@@ -266,7 +266,7 @@ namespace Utils.Logs
 			get
 			{
 				string s =CommandLine;
-				s = s.Remove(s.LastIndexOf("\\"));
+				s = s.Remove(s.LastIndexOfAny(new char[] { '\\', '/' }));
 				char[] tab = {'"'};
 				s = s.Trim(tab);
 				return s;

@@ -40,7 +40,10 @@ namespace Utils.Logs
 		Information = 3,
 		Report = 4,
 		Warning = 5,
-		Flag = 6
+		Flag = 6,
+		Fatal = 7,
+		FILE = 8,
+		Inconsistency = 9
 	}
 
 	/// <summary>

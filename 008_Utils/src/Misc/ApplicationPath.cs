@@ -1,29 +1,45 @@
 using System;
+using System.Collections.Generic;
 
 namespace Utils.Misc
 {
-	/// <summary>
-	/// Summary description for ApplicationPath.
-	/// </summary>
-	public abstract class ApplicationPath
-	{
-		public static string CommandLine
-		{
-			get
-			{
-				return Environment.CommandLine ;
-			}
-		}
-		public static string CommandPath
-		{
-			get
-			{
-				string s = ApplicationPath.CommandLine ;
-				s = s.Remove( s.LastIndexOf("\\") );
-				char[] tab = {'"'} ;
-				s = s.Trim(tab);
-				return s;
-			}
-		}
-	}
+    /// <summary>
+    /// Determines the location of the running application
+    /// </summary>
+    public static class ApplicationPath
+    {
+        /// <summary>
+        /// Returns the commandline
+        /// </summary>
+        public static String CommandLine
+        {
+            get { return Environment.CommandLine; }
+        }
+        /// <summary>
+        /// Get the location of the current executing Application
+        /// </summary>
+        public static System.String CommandPath
+        {	
+            get 
+            {
+                String[] arguments = Environment.GetCommandLineArgs();
+                String path = arguments[0];
+                return GetDirectoryFrom(path);
+            }
+        }
+        /// <summary>
+        /// This function cleans the path up without the path name
+        /// </summary>
+        /// <param name="_Path">_Path to be cleanup</param>
+        public static String GetDirectoryFrom(String _Path)
+        {
+            int lastIndex = _Path.LastIndexOfAny(new char[] { '\\', '/' });
+            if (lastIndex > 0)
+            {
+                _Path = _Path.Remove(lastIndex);
+            }
+
+            return _Path.Trim('\"');
+        }
+    }
 }
