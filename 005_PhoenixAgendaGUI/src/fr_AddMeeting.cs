@@ -10,7 +10,6 @@ using Components.Agenda.Management.StructsEnums;
 using Components.Agenda.GUI;
 using Components.Agenda.Frame;
 using Utils.Logs;
-using PhoenixDLL.Class.Extern;
 using PhoenixDLL.GUI.Managers;
 using PhoenixDLL.Class.Managers;
 namespace PhoenixAgenda.GUI
