@@ -1,0 +1,120 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Components.Agenda.Frame;
+using Components.Agenda.Management.StructsEnums;
+using PhoenixAgenda.GUI;
+using PhoenixDLL.Class;
+using PhoenixDLL.Class.Managers;
+using Phoenix.Tests.Cards;
+using Utils.DataBase;
+using Xunit;
+
+namespace Phoenix.Tests.Agenda
+{
+    /// <summary>The agenda (005): its window on a filled MeetingSet, and fr_AddMeeting's add, update, delete and checks.</summary>
+    public class AgendaTests
+    {
+        static readonly DateTime Monday = DateTime.Today.AddDays(7 - ((int)DateTime.Today.DayOfWeek + 6) % 7);
+
+        static MeetingSet NewSet(out int idPatient)
+        {
+            Options.Instance.Path = TestDb.Create();
+            PatientManager p = new PatientManager { FamillyName = "Dupont", Surname = "Émile", DateOfBirth = new DateTime(1970, 1, 1), Honoraire = 40 };
+            idPatient = p.Add();
+            new PatientManager { FamillyName = "Durand", Surname = "Anne", DateOfBirth = new DateTime(1980, 1, 1), Honoraire = 40 }.Add();
+            MeetingSet set = new MeetingSet();
+            set.Path = Options.Instance.Path;
+            set.Add(new MeetingRow { IDPatient = idPatient, StartDate = Monday.AddHours(10), EndDate = Monday.AddHours(11), Title = "Contrôle" });
+            set.Fill();
+            return set;
+        }
+
+        static string Cell(fr_Main agenda, int column, int row)
+        {
+            return (string)((DataGridView)agenda.av_Agenda.Controls[0]).Rows[row].Cells[column].Value;
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done());
+        }
+
+        static int Count(string sql)
+        {
+            return (int)new OleDbSql(Options.Instance.Path).ExecuteScalar(sql);
+        }
+
+        [Fact]
+        public void Agenda_DrawsTheSetsMeetings_AndRedrawsWhenTheSetChanges()
+        {
+            int id;
+            MeetingSet set = NewSet(out id);
+            using (fr_Main agenda = new fr_Main())
+            {
+                agenda.Show();
+                agenda.MeetingSet = set;
+                Ui.Click(agenda, "tsb_Next");          // the week of Monday: 10h00 is row 4 of column 0
+                Assert.Equal("Contrôle", Cell(agenda, 0, 4));
+                set.Add(new MeetingRow { IDPatient = id, StartDate = Monday.AddDays(1).AddHours(9), EndDate = Monday.AddDays(1).AddHours(10), Title = "Suivi" });
+                Assert.Equal("Suivi", Cell(agenda, 1, 2));
+                Ui.Click(agenda, "tsb_Day");
+                Assert.Single(((DataGridView)agenda.av_Agenda.Controls[0]).Columns);
+            }
+        }
+
+        [Fact]
+        public void AddMeeting_FindsThePatientByName_ThenAddsUpdatesAndDeletes()
+        {
+            int id;
+            MeetingSet set = NewSet(out id);
+            fr_AddMeeting add = new fr_AddMeeting { MeetingSet = set, MeetingInfo = new MeetingInfo(Monday.AddHours(14), Monday.AddHours(15), 0), IsUpdate = false };
+            add.Show();
+            add.tb_Nom.Text = "du";                    // LIKE "du%" finds both, case-insensitively
+            WaitFor(() => add.vPatientCount == 2);
+            Assert.Equal("2 résultat(s).", add.tssl_SearchCount.Text);
+            add.tb_Prenom.Text = "émi";
+            WaitFor(() => add.vPatientCount == 1);
+            add.Title = "Première visite";
+            Ui.Click(add, "btn_Add");
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+            Assert.Equal(2, Count("SELECT COUNT(*) FROM RendezVous"));
+            MeetingRow added = set.Rows.Single(r => r.Title == "Première visite");
+            Assert.Equal(40, added.Honoraire);
+
+            fr_AddMeeting update = new fr_AddMeeting { MeetingSet = set, IsUpdate = true, MeetingInfo = new MeetingInfo(added.StartDate, added.EndDate, added.IDMeeting) };
+            update.Show();
+            update.IdPatient = id;
+            WaitFor(() => update.vPatientCount == 1);
+            update.Title = "Visite déplacée";
+            Ui.Click(update, "btn_Add");
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM RendezVous WHERE Titre = \"Visite déplacée\""));
+
+            fr_AddMeeting remove = new fr_AddMeeting { MeetingSet = set, IsUpdate = true, MeetingInfo = new MeetingInfo(added.StartDate, added.EndDate, added.IDMeeting) };
+            remove.Show();
+            Ui.Run(() => Ui.Click(remove, "btn_Cancel"), Ui.Say(DialogResult.Yes));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM RendezVous"));
+            Assert.False(set.TryGet(added.IDMeeting, out added));
+        }
+
+        [Fact]
+        public void AddMeeting_RefusesAStartAfterTheEnd_AndNoPatientOrTitle()
+        {
+            int id;
+            MeetingSet set = NewSet(out id);
+            fr_AddMeeting add = new fr_AddMeeting { MeetingSet = set, MeetingInfo = new MeetingInfo(Monday.AddHours(14), Monday.AddHours(15), 0) };
+            add.Show();
+            var seen = Ui.Run(() => Ui.Click(add, "btn_StartHour"),
+                f => { ((fr_HourSelector)f).SelectedHour = Monday.AddHours(16); f.DialogResult = DialogResult.OK; },
+                Ui.Say(DialogResult.OK));
+            Assert.True(seen.Any(s => s.Contains("antérieure")), string.Join("|", seen));
+            Assert.Equal(Monday.AddHours(14), add.MeetingInfo.Start);
+
+            seen = Ui.Run(() => Ui.Click(add, "btn_Add"), Ui.Say(DialogResult.OK));
+            Assert.True(seen.Any(s => s.Contains("choisir un patient")), string.Join("|", seen));
+            Assert.Single(set.Rows);
+        }
+    }
+}
