@@ -7,7 +7,6 @@
 #region Using Directives
 using System;
 using System.Windows.Forms;
-using Utils.GUI;
 using Utils.DataBase;
 using Utils.Logs;
 

@@ -11,11 +11,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
-using Utils.GUI;
-using Utils.GUI.DataGrid;
 using Utils.Logs;
 using Utils.DataBase;
-using Utils.Tools;
 
 using PhoenixDLL.Class;
 using PhoenixDLL.Class.Managers;
@@ -31,7 +28,7 @@ namespace PhoenixMoney.GUI
     /// </summary>
     public enum FrameUse
     {
-        UnpayedMeetings, UncameMeetings
+        UnpayedMeetings, UncameMeetings, Unpayed = UnpayedMeetings, Uncame = UncameMeetings
     }
 
     /// <Date>Jeudi 24/07/2008</Date>

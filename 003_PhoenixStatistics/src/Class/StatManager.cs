@@ -363,7 +363,7 @@ namespace PhoenixStatistics.Class
 
                 for (int i = 0; i < (int)vMaxAge + 1; i++)
                 {
-                    Result[i] += (i + 1);
+                    Result[i] += i;
                 }
                 return Result;
             }

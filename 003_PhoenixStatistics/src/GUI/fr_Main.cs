@@ -5,6 +5,7 @@ using Utils.DataBase;
 using Utils.Misc;
 using ZedGraph;
 using PhoenixDLL.Class;
+using PhoenixDLL.GUI;
 
 namespace PhoenixStatistics.GUI
 {
@@ -31,6 +32,7 @@ namespace PhoenixStatistics.GUI
             InitializeComponent();
             Options.Instance.OptionChanged += new OnOptionChangedHandler(this.Event_OptionChanged);
             tsMenu_Visible.Checked = PhoenixDLL.Class.Options.Instance.StataMenu.IsVisible;
+            ts_Menu.Visible = PhoenixDLL.Class.Options.Instance.StataMenu.IsVisible;
 
             SetToolStrips();
         }

@@ -1,0 +1,145 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PhoenixDLL.Class;
+using PhoenixDLL.GUI.Managers;
+using PhoenixStatistics.Class;
+using PhoenixStatistics.GUI;
+using Phoenix.Tests.Money;
+using Xunit;
+using ZedGraph;
+
+namespace Phoenix.Tests.Statistics
+{
+    /// <summary>PhoenixStatistics (003): StatManager on known rows, and the jobs of its forms.</summary>
+    [Collection("Options.Instance")]
+    public class StatisticsTests
+    {
+        static DateTime Aged(int years) { return DateTime.Today.AddYears(-years).AddDays(-20); }
+
+        public StatisticsTests() { Ui.NewDb(); }
+
+        // Women 30 and 40, a man 50; meetings: 2 in January (two years), 1 in March.
+        static int Rows()
+        {
+            Ui.Patient("Durand", "F", Aged(30));
+            Ui.Patient("Petit", "F", Aged(40));
+            int man = Ui.Patient("Dupont", "M", Aged(50));
+            Ui.Meeting(man, new DateTime(2024, 1, 15, 9, 0, 0), true, true);
+            Ui.Meeting(man, new DateTime(2025, 1, 31, 9, 0, 0), true, true);
+            Ui.Meeting(man, new DateTime(2025, 3, 1, 9, 0, 0), false, false);
+            return man;
+        }
+
+        [Fact]
+        public void StatManager_CalculatesEveryStatisticFromTheRows()
+        {
+            Rows();
+            StatManager m = new StatManager();
+            double[] months = m.CalculateMeetingOnMonth();
+            Assert.Equal(new double[] { 2, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, months);
+            Assert.Equal(2, m.CalculateMeetingOf(1));
+            Assert.Equal(0, m.CalculateMeetingOf(13));
+
+            m.CalculateAllAverageAges();
+            Assert.Equal(new[] { 40.0, 35.0, 50.0 }, new[] { m.AverageAge, m.AverageWomenAge, m.AverageMenAge });
+
+            double[] all = m.CalculateAges(), women = m.CalculateWomenAges(), men = m.CalculateMenAges();
+            Assert.Equal(51, m.AgeList.Length);
+            Assert.Equal(30.0, m.AgeList[30]);
+            Assert.Equal(new[] { 30, 40, 50 }, Enumerable.Range(0, all.Length).Where(i => all[i] == 1));
+            Assert.Equal(new[] { 30, 40 }, Enumerable.Range(0, women.Length).Where(i => women[i] == 1));
+            Assert.Equal(new[] { 50 }, Enumerable.Range(0, men.Length).Where(i => men[i] == 1));
+
+            m.CalculateAllCount();
+            Assert.Equal(new[] { 2, 1, 3 }, new[] { m.CountWomen, m.CountMen, m.CountAll });
+            Assert.Equal(2, m.CalculateCountPatients(SSex.Female));
+        }
+
+        [Fact]
+        public void StatManager_EmptyDatabase_GivesZeros()
+        {
+            StatManager m = new StatManager();
+            Assert.Equal(0, m.CalculateAverageAge());
+            Assert.Single(m.CalculateAges());
+            Assert.Equal(0, m.CalculateCountPatients(SSex.Neutral));
+        }
+
+        [Fact]
+        public void Refresh_RecomputesAndRedrawsTheGraphs()
+        {
+            Rows();
+            fr_Main f = Ui.Show(new fr_Main());
+            Ui.Get<ToolStripMenuItem>(f, "tsMenu_Refresh").PerformClick();
+            ZedGraphControl months = Ui.Get<ZedGraphControl>(f, "zgc_RdvOnMonth");
+            for (int i = 0; i < 200 && months.GraphPane.CurveList.Count == 12 && months.GraphPane.CurveList[0].Points[0].Y == 0; i++)
+            { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.Equal(new double[] { 2, 0, 1 }, months.GraphPane.CurveList.Take(3).Select(c => c.Points[0].Y));
+            Assert.Equal("Janvier", months.GraphPane.CurveList[0].Label.Text, true);
+            Assert.Equal(3, Ui.Get<ZedGraphControl>(f, "zgc_Ages").GraphPane.CurveList.Count);
+            Assert.Equal(2, Ui.Get<ZedGraphControl>(f, "zgc_Sex").GraphPane.CurveList.Count);
+            Assert.Equal("Age moyen des patients: " + 40.0.ToString("0.00") + " ans", Ui.Get<System.Windows.Forms.Label>(f, "lbl_AverageAge").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void AgeCorrector_FindsAndModifiesAnOlderPatient_ThenOffersToRestart()
+        {
+            int man = Rows();
+            fr_Main f = Ui.Show(new fr_Main());
+            string[] found = null;
+            int edited = 0;
+            var seen = Ui.Run(() => Ui.Get<ToolStripButton>(f, "tsb_AgeCorrection").PerformClick(), d =>
+            {
+                if (d is fr_PatientManager)
+                {
+                    edited = ((fr_PatientManager)d).Manager.IDPatient;
+                    d.DialogResult = DialogResult.OK;
+                    return;
+                }
+                Ui.Get<NumericUpDown>(d, "nud_Age").Value = 45;
+                Ui.Get<Button>(d, "btn_Seek").PerformClick();
+                found = Ui.Get<DataGridView>(d, "dgv_Age").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value).ToArray();
+                Ui.Get<ToolStripMenuItem>(d, "tsMenu_ModifyOlder").PerformClick();
+                d.Close();
+            });
+            Assert.Equal(new[] { "Dupont" }, found);
+            Assert.Equal(man, edited);
+            Assert.Contains(seen, s => s.Contains("redémarrer"));
+            f.Close();
+        }
+
+        [Fact]
+        public void AgeCorrector_NobodyOlder_SaysSo()
+        {
+            Rows();
+            fr_AgeCorrector f = Ui.Show(new fr_AgeCorrector());
+            var seen = Ui.Run(() => Ui.Get<Button>(f, "btn_Seek").PerformClick());
+            Assert.Contains(seen, s => s.Contains("Aucun patient n'est plus vieux que 100 ans!"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Toolbar_StateIsSavedInStataMenu_AndRestored()
+        {
+            Options.Instance.StataMenu.IsVisible = true;
+            fr_Main f = Ui.Show(new fr_Main());
+            Assert.True(Ui.Get<ToolStrip>(f, "ts_Menu").Visible);
+            Ui.Get<ToolStripMenuItem>(f, "tsMenu_Visible").PerformClick();
+            Assert.False(Options.Instance.StataMenu.IsVisible);
+            Assert.False(Ui.Get<ToolStrip>(f, "ts_Menu").Visible);
+            f.Close();
+            Options.Instance.StataMenu.IsVisible = true;
+        }
+
+        [Fact]
+        public void Menus_About_AndQuitCloses()
+        {
+            fr_Main f = Ui.Show(new fr_Main());
+            var seen = Ui.Run(() => Ui.Get<ToolStripMenuItem>(f, "tsMenu_About").PerformClick(), d => d.Close());
+            Assert.Contains(seen, s => s.StartsWith("fr_About"));
+            Ui.Get<ToolStripButton>(f, "tsb_Quit").PerformClick();
+            Assert.True(f.IsDisposed);
+        }
+    }
+}
