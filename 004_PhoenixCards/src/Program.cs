@@ -32,7 +32,7 @@ namespace PhoenixCards
             try
             {
                 //On apelle le premier Frame.
-                Application.Run(new fr_Main());
+                Application.Run(new fr_Main { MeetingSet = new MeetingSet { Path = Options.Instance.Path } });
             }
             catch (Exception ex)
             {

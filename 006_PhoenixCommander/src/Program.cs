@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.IO;
 
 using PhoenixCommander.GUI;
-using PhoenixCards.Management;
 using PhoenixStatistics.Class;
 
 using Utils.Logs;

@@ -14,7 +14,9 @@ namespace PhoenixUpdate
     {
         static int Main()
         {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "update", "PhoenixUpdate.xml");
+            // The Commander starts it as StartupPath + "\\PhoenixUpdate.exe": under Mono the folder ends at either separator.
+            string folder = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
+            string path = Path.Combine(folder, "update", "PhoenixUpdate.xml");
             try
             {
                 XmlDocument document = new XmlDocument();

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using PhoenixDLL.Class.Managers;
 using PhoenixDLL.Class;
 using PhoenixDLL.GUI.Managers;
-using PhoenixPrescription.GUI.Managers;
 
 using W = Microsoft.Office.Interop.Word;
 
@@ -14,7 +13,7 @@ namespace PhoenixPrescription.Class
     static string vRTFEnd = "}";
     static string vFirstRow = @"\f0\fs24";
     static string vStartRow = @"\ul\b\i";
-    static string vEndRow = @"\ulnone\b0\i0";
+    static string vEndRow = @"\ulnone\b0\i0 ";
     static string vNextRow = @" \par\par";
 
     public TextShaper()

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Utils.Logs;
 using PhoenixDLL.Class;
+using PhoenixDLL.GUI;
 
 namespace PhoenixCards.GUI
 {
@@ -772,7 +773,7 @@ namespace PhoenixCards.GUI
 			DateTime Date = DateTime.Now;
 			DateTime BirthDate = this.vPatientManager.DateOfBirth;
 
-			int Months = 12 - Math.Abs(Date.Month - BirthDate.Month);
+			int Months = (12 + Date.Month - BirthDate.Month - (Date.Day < BirthDate.Day ? 1 : 0)) % 12;
 
 		    Months = Math.Abs(Months);
 
@@ -1442,7 +1443,9 @@ namespace PhoenixCards.GUI
 
 			PhoenixDLL.GUI.Seekers.CardsInfo _Card = _CardsInfo;
 
+			this.vIsLoading = true;
 			this.tb_FicheMed.Text = _Card.Cards;
+			this.vIsLoading = false;
 
 			this.vPreviousState[5] = _Card.Cards;
 

@@ -22,7 +22,7 @@ using PhoenixDLL.Class.Managers;
 
 using PhoenixPrescription.Class;
 
-using Word;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace PhoenixCards.GUI
 {
@@ -313,12 +313,12 @@ namespace PhoenixCards.GUI
                 dgv_Prescriptions.Columns[i].Visible = false;
             }
 
-            // Lookup of a column by name is case-insensitive, so Date_p and Date_P reach the same
-            // column. A missing name returns null and the next access throws, and the callers'
+            // Columns are named as the query returns them (Mono looks names up case-sensitively).
+            // A missing name returns null and the next access throws, and the callers'
             // catch blocks report that.
-            dgv_Prescriptions.Columns["Date_p"].Visible = true;
-            dgv_Prescriptions.Columns["Date_p"].DisplayIndex = 0;
-            dgv_Prescriptions.Columns["Date_p"].HeaderText = "Date";
+            dgv_Prescriptions.Columns["Date_P"].Visible = true;
+            dgv_Prescriptions.Columns["Date_P"].DisplayIndex = 0;
+            dgv_Prescriptions.Columns["Date_P"].HeaderText = "Date";
             dgv_Prescriptions.Columns["Date_P"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
             dgv_Prescriptions.Columns["Nom"].Visible = true;
@@ -336,9 +336,9 @@ namespace PhoenixCards.GUI
                 dgv_Selection.Columns[i].Visible = false;
             }
 
-            dgv_Selection.Columns["Date_p"].Visible = true;
-            dgv_Selection.Columns["Date_p"].DisplayIndex = 0;
-            dgv_Selection.Columns["Date_p"].HeaderText = "Date";
+            dgv_Selection.Columns["Date_P"].Visible = true;
+            dgv_Selection.Columns["Date_P"].DisplayIndex = 0;
+            dgv_Selection.Columns["Date_P"].HeaderText = "Date";
             dgv_Selection.Columns["Date_P"].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 
             dgv_Selection.Columns["Nom"].Visible = true;

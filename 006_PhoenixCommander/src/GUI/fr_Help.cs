@@ -121,6 +121,7 @@ namespace PhoenixCommander.GUI
             this.btn_Prec.Size = new Size(0x59, 0x2b);
             this.btn_Prec.TabIndex = 0;
             this.btn_Prec.UseVisualStyleBackColor = true;
+            this.btn_Prec.Click += new EventHandler(this.Click_Navigate);
             this.lbl_Help.Dock = DockStyle.Fill;
             this.lbl_Help.Font = new Font("Microsoft Sans Serif", 9.75f, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
             this.lbl_Help.Location = new Point(0x62, 0);

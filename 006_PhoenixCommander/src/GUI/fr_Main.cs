@@ -268,7 +268,7 @@ namespace PhoenixCommander.GUI
                 }
 
                 var info = new FileInfo(Options.Instance.Path);
-                info.CopyTo(path);
+                info.CopyTo(path, true);
 
                 MessageBox.Show("La base de données a été sauvegarée!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -379,7 +379,7 @@ namespace PhoenixCommander.GUI
             else if (sender == btn_Help)
             {
                 tt_Tips.ToolTipTitle = "Aide";
-                tt_Tips.SetToolTip(btn_Report, "Pour afficher l'aide à propos de Phoenix Suite");
+                tt_Tips.SetToolTip(btn_Help, "Pour afficher l'aide à propos de Phoenix Suite");
             }
         }
 
@@ -609,6 +609,7 @@ namespace PhoenixCommander.GUI
             btn_Help.TabIndex = 10;
             btn_Help.UseVisualStyleBackColor = true;
             btn_Help.Click += MenuClick_Help;
+            btn_Help.MouseHover += Event_ToolTips;
 
             // btn_Report
             btn_Report.BackgroundImage = (Image)resources.GetObject("btn_Report.BackgroundImage");
@@ -770,7 +771,7 @@ namespace PhoenixCommander.GUI
             btn_Quit.MouseHover += Event_ToolTips;
 
             // sfd_SaveDB
-            sfd_SaveDB.Filter = "\"Base de données\" (*.mdb)| \"Tous les fichiers\" (*.*)";
+            sfd_SaveDB.Filter = "Base de données (*.mdb)|*.mdb|Tous les fichiers (*.*)|*.*";
 
             // ms_Menu
             ms_Menu.Items.AddRange(new ToolStripItem[] { tsmi_Menu });
@@ -930,7 +931,6 @@ namespace PhoenixCommander.GUI
             // fr_Main
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            AutoSize = true;
             ClientSize = new Size(972, 716);
             Controls.Add(tlp_MenuLR);
             Controls.Add(tlp_MenuUD);

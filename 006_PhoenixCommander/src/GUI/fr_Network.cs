@@ -77,6 +77,7 @@ namespace PhoenixCommander.GUI
         private void Update_Click(object sender, EventArgs e)
         {
             XmlUpdateManager manager = new XmlUpdateManager();
+            manager.Fill();
             if (manager.Version > 9142)
             {
                 fr_Update frame = new fr_Update();

@@ -195,22 +195,22 @@ namespace Utils.Logs
 		{
 			try
 			{
-				if(!Directory.Exists(CommandPath + "\\Log"))
+				if(!Directory.Exists(CommandPath + "/Log"))
 				{
-					string s = CommandPath + "\\Log";
+					string s = CommandPath + "/Log";
 					Console.WriteLine(s);
 					Directory.CreateDirectory(s);
 				}
 
-				if(Directory.GetFiles(CommandPath + "\\Log\\").Length != 0)
+				if(Directory.GetFiles(CommandPath + "/Log/").Length != 0)
 				{
 					// Recherche du dernier fichier
-					string[] logFiles = Directory.GetFiles(CommandPath + "\\Log\\");
+					string[] logFiles = Directory.GetFiles(CommandPath + "/Log/");
 					FileInfo newestFile = new FileInfo(logFiles[logFiles.Length - 1]);
 					if(newestFile.Length > 250000)
 					{						
 						/// Création du nouveau fichier de LogRow
-						string path = CommandPath + "\\Log\\Log_" + logFiles.Length + ".wlg" ;
+						string path = CommandPath + "/Log/Log_" + logFiles.Length + ".wlg" ;
 						FileInfo fInfo = new FileInfo(path);
 						fInfo.Create().Close();
 						StreamWriter sw = fInfo.AppendText();
@@ -224,7 +224,7 @@ namespace Utils.Logs
 				else
 				{
 					/// Création du premier fichier
-					string path = CommandPath + "\\Log\\Log.wlg";
+					string path = CommandPath + "/Log/Log.wlg";
 					FileInfo fInfo = new FileInfo(path);
 					fInfo.Create().Close();
 					StreamWriter sw = fInfo.AppendText();

@@ -1,8 +1,9 @@
 /*
  * Loads a text log file into an in-memory list of LogRow entries, lets callers filter, search,
  * step through and rewrite that list, and polls the file for changes. Fill reads the whole file
- * through ReadFile, strips the Log.WLogTag marker, splits on Log.LineSeparator and parses each
- * piece, recording in ColumnsSize the longest date, type, title and message it sees. Save writes
+ * through ReadFile, strips the Log.WLogTag marker, splits on Log.LineSeparator (or the system line
+ * end, which Log.Write uses) and parses each piece, recording in ColumnsSize the longest date,
+ * type, title and message it sees. Save writes
  * the list back in the same shape. KeepOnly and the Search overloads work on the loaded list, and
  * StartGuard arms a timer whose handler compares the file's last write time and raises
  * FileChanged. The set is its own enumerator, so foreach, Current, Next and Previous all move one
@@ -266,7 +267,7 @@ namespace Utils.Logs
 
 			// RemoveEmptyEntries skips the empty piece left after the marker and any blank gaps
 			// between separators, so only real text reaches LogRow.Parse.
-			string[] logs = fileToString.Split(new string[] { Log.LineSeparator }, StringSplitOptions.RemoveEmptyEntries);
+			string[] logs = fileToString.Split(new string[] { Log.LineSeparator, Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
 			// The old entries are cleared before parsing. If a parse fails part-way, the list
 			// holds only the entries before the bad one.

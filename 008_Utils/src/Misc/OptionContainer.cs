@@ -10,7 +10,7 @@ namespace Utils.Misc
 		private object vOptions;
 		private bool vAffected = false;
 
-		protected OptionContainer() : base( ApplicationPath.CommandPath + @"\" + "Options.srz" )
+		protected OptionContainer() : base( ApplicationPath.CommandPath + "/" + "Options.srz" )
 		{
 
 		}
@@ -22,7 +22,7 @@ namespace Utils.Misc
 				if(refOptions == null)
 				{
 					try
-					{ refOptions = (OptionContainer)Deserialize( ApplicationPath.CommandPath + @"\" + "Options.srz" ); }
+					{ refOptions = (OptionContainer)Deserialize( ApplicationPath.CommandPath + "/" + "Options.srz" ); }
 					catch( FileNotFoundException )
 					{ refOptions = new OptionContainer(); }
 				}

@@ -8,7 +8,7 @@ namespace Utils.Misc
 	[Serializable]
 	public class Serializer
 	{
-		protected string vPath = ApplicationPath.CommandPath + @"\" + DateTime.Now.Ticks + ".srz";
+		protected string vPath = ApplicationPath.CommandPath + "/" + DateTime.Now.Ticks + ".srz";
 		public Serializer() {}
 
 		public Serializer( string _Path )

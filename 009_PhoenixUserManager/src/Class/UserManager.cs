@@ -297,7 +297,7 @@ namespace PhoenixUserManager.Class
             {
                 object LastId = -1;
                 this.SqlManager.ExecuteNonQuery(ref LastId);
-                return (long)LastId;
+                return Convert.ToInt64(LastId);
             }//END try
             catch (SqlDataException)
             {
@@ -330,19 +330,9 @@ namespace PhoenixUserManager.Class
                 {
                     long RetVal = Add();
 
-                    // Sets the id in the registry.
-                    RegistryKey software;
+                    // Sets the id in the registry, where GetIDInRegistry reads it.
                     if (vSoftware != null)
-                    {
-                        software = Registry.CurrentUser.OpenSubKey(vSoftware, true);
-                        if (software == null)
-                        {
-                            software = Registry.CurrentUser.OpenSubKey(@"Software\", true);
-                            software.CreateSubKey(vSoftware);
-                            software = software.OpenSubKey(vSoftware, true);
-                        }
-                        software.SetValue("Inscription", RetVal);
-                    }
+                        SetInRegistry((int)RetVal, vSoftware);
                     return RetVal;
                 }//END if
                 else

@@ -7,7 +7,6 @@
 using System;
 using System.Windows.Forms;
 using PhoenixUserManager.Class;
-using Utility =Utils.Class.Utility;
 
 namespace PhoenixUserManager.GUI
 {
@@ -23,10 +22,10 @@ namespace PhoenixUserManager.GUI
         /// fr_SearchLog, so all three steps see the same user.
         /// </summary>
         private PhoenixUserManager.Class.UserManager vUserManager = 
-            new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", "phoenix-db.example", "Phoenix", "Phoenix");
+            new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
 
         /// <summary>
-        /// Returns false only when the registry lookup throws ArgumentException. Other exceptions
+        /// Returns false only when the registry lookup throws NullReferenceException. Other exceptions
         /// reach the caller, and _UserID keeps its old value on failure.
         /// </summary>
         private bool GetUserID(ref int _UserID)
@@ -36,7 +35,7 @@ namespace PhoenixUserManager.GUI
                 _UserID = PhoenixUserManager.Class.UserManager.GetIDInRegistry(vUserManager.Software);
                 return true;
             }
-            catch (ArgumentException)
+            catch (NullReferenceException)
             {
                 return false;
             }

@@ -22,7 +22,7 @@ namespace PhoenixUserManager.GUI
 
         UserManager vUserManager =new UserManager("PhoenixUserManag",
                                                   "",
-                                                  "userdb.example",
+                                                  PhoenixUserManager.Properties.Settings.Default.Server,
                                                   "Phoenix",
                                                   "Phoenix");
 

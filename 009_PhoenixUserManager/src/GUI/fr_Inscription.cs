@@ -13,7 +13,7 @@ namespace PhoenixUserManager.GUI
 {
     public partial class fr_Inscription : Form
     {
-        private PhoenixUserManager.Class.UserManager vUserManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", "phoenix-db.example", "Phoenix", "Phoenix");
+        private PhoenixUserManager.Class.UserManager vUserManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
         private bool vInscriptionCancelled;
 
         public fr_Inscription()
@@ -29,7 +29,7 @@ namespace PhoenixUserManager.GUI
         {
             // A separate instance is used only for the registry check, which leaves vUserManager
             // untouched for the grid.
-            PhoenixUserManager.Class.UserManager vUser = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", "phoenix-db.example", "Phoenix", "Phoenix");
+            PhoenixUserManager.Class.UserManager vUser = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
 
             try
             {
@@ -72,6 +72,7 @@ namespace PhoenixUserManager.GUI
 
         private void MenuClick_Cancel(object sender, EventArgs e)
         {
+            this.vInscriptionCancelled = true;
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
@@ -110,7 +111,7 @@ namespace PhoenixUserManager.GUI
 
 
         /// <summary>
-        /// True only after the Cancel choice in the load prompt.
+        /// True after the Cancel choice in the load prompt or the form's Cancel button.
         /// </summary>
         public bool InscriptionCancelled
         {

@@ -75,7 +75,7 @@ namespace PhoenixUserManager.GUI
                 PhoenixUserManager.Class.UserManager.SetInRegistry(id, Software);
                 PhoenixUserManager.Class.UserManager userManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag",
                 		                                                                               "",
-                		                                                                               "userdb.example",
+                		                                                                               PhoenixUserManager.Properties.Settings.Default.Server,
                 		                                                                               "Phoenix",
                 		                                                                               "Phoenix");
                 userManager.GetIDInRegistry();
@@ -108,7 +108,7 @@ namespace PhoenixUserManager.GUI
 
                 Utils.DataBase.MySQLDbSql MySql = new Utils.DataBase.MySQLDbSql("PhoenixUserManag",
                                                                                 "",
-                                                                                "userdb.example",
+                                                                                PhoenixUserManager.Properties.Settings.Default.Server,
                                                                                 "Phoenix");
 
                 MySql.SqlQuery = "SELECT * FROM User WHERE Mail = \"" + mail + "\";";

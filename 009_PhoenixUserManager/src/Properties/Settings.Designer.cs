@@ -11,5 +11,16 @@ namespace PhoenixUserManager.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        ///   Host name of the MySQL server holding the Phoenix user database.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("localhost")]
+        public string Server {
+            get {
+                return ((string)(this["Server"]));
+            }
+        }
     }
 }

@@ -1,0 +1,141 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using PhoenixDLL.Class;
+using PhoenixPics;
+using PhoenixPics.GUI;
+using Xunit;
+using static Phoenix.Tests.Prescription.PegaUi;
+
+namespace Phoenix.Tests.Pics
+{
+    [Collection("Options.Instance")]
+    public class PotoTests
+    {
+        static byte[] Jpeg(int w, int h)
+        {
+            using (Bitmap b = new Bitmap(w, h))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                b.Save(ms, ImageFormat.Jpeg);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>Shows Poto with the patient Dupont selected and its photos loaded.</summary>
+        static fr_Main Open(int photos)
+        {
+            fr_Main f = new fr_Main();
+            f.Show();
+            Run(() => Call(f, "MenuClick_SelectionPatient"), PickFirst);
+            for (int i = 0; i < 100 && f.lv_Thumb.Items.Count < photos; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            for (int i = 0; i < 100 && !f.tsMenu_AjoutPhoto.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            return f;
+        }
+
+        [Fact]
+        public void Windows_open_and_no_photo_is_added_without_a_patient()
+        {
+            NewDb();
+            using (fr_Main f = new fr_Main())
+            using (fr_Remarks r = new fr_Remarks())
+            {
+                f.Show();
+                r.Image = new Bitmap(20, 20);
+                r.Show();
+                Application.DoEvents();
+                Assert.Empty(Run(() => Call(f, "MenuClick_AddPic")));
+                Assert.Equal("", r.Remark);
+                bool visible = Options.Instance.PotoMenu.IsVisible;
+                Call(f, "MenuClick_VisibleMenu");
+                Assert.Equal(!visible, Options.Instance.PotoMenu.IsVisible);
+                Call(f, "MenuClick_VisibleMenu");
+            }
+        }
+
+        [Fact]
+        public void Selecting_a_patient_loads_the_thumbnails_then_a_photo_is_shown_edited_and_deleted()
+        {
+            int id = NewDb();
+            Sql("INSERT INTO Photo (id_patient, BinPic, thumb, Remarques) VALUES (?, ?, ?, ?)", id, Jpeg(200, 100), Jpeg(20, 10), "genou");
+            using (fr_Main f = Open(1))
+            {
+                Assert.Equal(Scalar("SELECT id_photo FROM Photo").ToString(), f.lv_Thumb.Items[0].Text);
+                Assert.Equal(1, f.il_ThumbList.Images.Count);
+                Assert.Equal("1 photo(s)", f.stl_Photos.Text);
+                Assert.True(f.tsMenu_AjoutPhoto.Enabled);
+
+                f.lv_Thumb.Items[0].Selected = true;
+                Application.DoEvents();
+                Assert.Equal(200, Get<PictureBox>(f, "pb_Picture").Image.Width);
+                Assert.Equal("genou", Get<TextBox>(f, "tb_Remarks").Text);
+                Assert.StartsWith("fr_FullScreenPicture", Run(() => Call(f, "DoubleClick_PictureBox"))[0]);
+
+                Call(f, "Click_Modify");
+                Get<TextBox>(f, "tb_Remarks").Text = "genou \"droit\"";
+                Call(f, "Click_Modify");
+                Assert.Equal("genou \"droit\"", Scalar("SELECT Remarques FROM Photo"));
+
+                Run(() => Call(f, "Click_Del"), null, DialogResult.Yes);
+                Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Photo"));
+                Assert.Equal(0, f.lv_Thumb.Items.Count);
+
+                Sql("INSERT INTO Photo (id_patient, BinPic, thumb) VALUES (?, ?, ?)", id, Jpeg(2, 2), Jpeg(2, 2));
+                Assert.Contains(Run(() => Call(f, "Event_FrameEnter")), s => s.Contains("modification des photos"));
+                Assert.Equal("Les photos de ce patient on été modifiées ailleur!", Get<Label>(f, "lbl_Change").Text);
+            }
+        }
+
+        /// <summary>Adds a new picture file through the real dialogs; remark null cancels the remark dialog.</summary>
+        static string AddPhoto(fr_Main f, string remark)
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string file = Path.Combine(dir, "dos.jpg");
+            File.WriteAllBytes(file, Jpeg(300, 200));
+            OpenFileDialog ofd = Get<OpenFileDialog>(f, "ofd_PicturesSelection");
+            ofd.InitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "vide")).FullName; // no picture for Mono's dialog to thumbnail
+            return string.Join("|", Run(() => Call(f, "MenuClick_AddPic"), g =>
+            {
+                if (g is fr_Remarks && remark == null) Get<Button>(g, "btn_Cancel").PerformClick();
+                else if (g is fr_Remarks) { Get<TextBox>(g, "tb_Remarks").Text = remark; Get<Button>(g, "btn_Ok").PerformClick(); }
+                else
+                {
+                    for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(30); }
+                    Get<ComboBox>(ofd, "fileNameComboBox").Text = file;
+                    Get<Button>(ofd, "openSaveButton").PerformClick();
+                }
+            }));
+        }
+
+        [Fact]
+        public void Adding_a_photo_file_stores_it_with_its_thumbnail_and_remark()
+        {
+            int id = NewDb();
+            using (fr_Main f = Open(0))
+            {
+                Assert.Equal("DialogForm: Open|fr_Remarks: Remarques sur la photo", AddPhoto(f, "dos"));
+                int photo = Convert.ToInt32(Scalar("SELECT MAX(id_photo) FROM Photo WHERE Remarques = 'dos' AND id_patient = " + id));
+                Assert.Equal(photo.ToString(), f.lv_Thumb.Items[0].Text);
+                Assert.Equal(1, f.il_ThumbList.Images.Count);
+                using (Image thumb = Image.FromStream(new MemoryStream((byte[])Scalar("SELECT thumb FROM Photo"))))
+                    Assert.Equal(new Size(30, 20), thumb.Size);
+            }
+        }
+
+        [Fact]
+        public void A_photo_added_without_remark_is_stored_and_shown_with_an_empty_one()
+        {
+            NewDb();
+            using (fr_Main f = Open(0))
+            {
+                AddPhoto(f, null);
+                Assert.Equal("", Scalar("SELECT Remarques FROM Photo WHERE id_photo = " + f.lv_Thumb.Items[0].Text));
+                Get<TextBox>(f, "tb_Remarks").Text = "x";
+                Assert.Empty(Run(() => { f.lv_Thumb.Items[0].Selected = true; Application.DoEvents(); }));
+                Assert.Equal("", Get<TextBox>(f, "tb_Remarks").Text);
+            }
+        }
+    }
+}

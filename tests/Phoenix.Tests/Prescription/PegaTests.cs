@@ -1,0 +1,136 @@
+using System.Linq;
+using System.Windows.Forms;
+using PhoenixDLL.Class;
+using PhoenixDLL.GUI.Seekers;
+using PhoenixPrescription.GUI;
+using Xunit;
+using Word = Microsoft.Office.Interop.Word;
+using static Phoenix.Tests.Prescription.PegaUi;
+
+namespace Phoenix.Tests.Prescription
+{
+    [Collection("Options.Instance")]
+    public class PegaTests
+    {
+        /// <summary>Shows Pega with the patient Dupont, Arnica chosen and the given remark accepted.</summary>
+        static fr_Main Prescribe(string remark)
+        {
+            fr_Main f = new fr_Main();
+            f.Show();
+            Run(() => Call(f, "MenuClick_SelectPatient"), PickFirst);
+            Run(() => Call(f, "MenuClick_SelectDrug"), PickFirst);
+            Assert.True(Get<Button>(f, "btn_Accepter").Enabled);
+            Get<TextBox>(f, "tb_Remarks").Text = remark;
+            Get<Button>(f, "btn_Accepter").PerformClick();
+            return f;
+        }
+
+        [Fact]
+        public void Windows_open_and_wait_for_a_patient_then_a_drug()
+        {
+            NewDb();
+            using (fr_Main f = new fr_Main())
+            using (fr_HistoriquePatient h = new fr_HistoriquePatient())
+            {
+                f.Show();
+                h.Show();
+                Application.DoEvents();
+                Assert.NotNull(f.Icon);
+                Assert.NotNull(h.Icon);
+                Assert.False(Get<Button>(f, "btn_SelectMedic").Enabled);
+                Assert.False(Get<Button>(f, "btn_Accepter").Enabled);
+                Assert.Contains(Run(() => Call(f, "Click_SendToWord")), s => s.Contains("Impossible d'afficher 0 prescription"));
+                bool visible = Options.Instance.PegaMenu.IsVisible;
+                Call(f, "MenuClick_Managment");
+                Assert.Equal(!visible, Options.Instance.PegaMenu.IsVisible);
+                Call(f, "MenuClick_Managment");
+            }
+        }
+
+        [Fact]
+        public void Accepter_adds_a_prescription_that_can_be_modified_and_deleted()
+        {
+            int id = NewDb();
+            using (fr_Main f = Prescribe("3 granules"))
+            {
+                Assert.Equal("Monsieur Jean Dupont", Get<Label>(f, "lbl_Nom").Text);
+                Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM Prescription WHERE Rmq = '3 granules' AND id_Patient = " + id));
+                DataGridView dgv = Get<DataGridView>(f, "dgv_Prescription");
+                Assert.Equal("Arnica", dgv.Rows[0].Cells["DrugsManager"].FormattedValue);
+                Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
+
+                dgv.Rows[0].Selected = true;
+                Run(() => Call(f, "MenuClick_ModificationPrescription"), m =>
+                {
+                    Get<TextBox>(m, "tb_Rmq").Text = "5 granules";
+                    Get<Button>(m, "btn_OK").PerformClick();
+                });
+                Assert.Equal("5 granules", Scalar("SELECT Rmq FROM Prescription"));
+
+                Run(() => Call(f, "MenuClick_SuppressionPrescription"), null, DialogResult.Yes);
+                Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Prescription"));
+                Assert.Equal("Total des prescriptions: 0", Get<Label>(f, "lbl_Prescriptions").Text);
+            }
+        }
+
+        [Fact]
+        public void A_drug_added_from_the_toolbar_and_the_about_box()
+        {
+            NewDb();
+            using (fr_Main f = Prescribe("le soir"))
+            {
+                Run(() => Call(f, "MenuClick_AddDrug"), m =>
+                {
+                    Get<TextBox>(m, "tb_Nom").Text = "Belladonna";
+                    Get<Button>(m, "btn_OK").PerformClick();
+                });
+                Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM Medicament WHERE Nom = 'Belladonna'"));
+                Assert.StartsWith("fr_About", Run(() => Call(f, "MenuClick_APropos"))[0]);
+            }
+        }
+
+        [Fact]
+        public void History_lists_the_saved_query_and_a_delete_there_leaves_the_session()
+        {
+            int id = NewDb();
+            Sql("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, 1, ?, 'ancienne')", id, new System.DateTime(2020, 1, 2));
+            using (fr_Main f = Prescribe("nouvelle"))
+            {
+                int rows = -1;
+                Run(() => Call(f, "MenuClick_HistoriquePatient"), g =>
+                {
+                    if (g is fr_PatientSeeker) { PickFirst(g); return; }
+                    DataGridView dgv = Get<DataGridView>(g, "dgv_History");
+                    rows = dgv.Rows.Count;
+                    dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["p.Rmq"].Value == "nouvelle").Selected = true;
+                    Call(g, "MenuClick_Delete");
+                    g.Close();
+                }, DialogResult.Yes);
+                Assert.Equal(2, rows);
+                Assert.Equal("ancienne", Scalar("SELECT Rmq FROM Prescription"));
+                Assert.Null(Get<DataGridView>(f, "dgv_Prescription").DataSource);
+                Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
+            }
+        }
+
+        [Fact]
+        public void Send_to_Word_fills_the_header_the_patient_and_pastes_the_prescriptions()
+        {
+            NewDb();
+            Options.Instance.PrintPrescriptionHeader = "Cabinet du Dr Test";
+            using (fr_Main f = Prescribe("3 granules le soir"))
+            {
+                Assert.Empty(Run(() => Call(f, "Click_SendToWord"), g => { }));
+                Word.DocumentWindow w = Application.OpenForms.OfType<Word.DocumentWindow>().Last();
+                object header = "Header", patient = "Patient", mark = "Prescription";
+                Assert.Equal("Cabinet du Dr Test", w.Document.FormFields.Item(ref header).Result);
+                Assert.Equal("Jean Dupont", w.Document.FormFields.Item(ref patient).Result);
+                string rtf = w.Document.Bookmarks.Item(ref mark).Range.Rtf;
+                Assert.StartsWith(@"{\rtf1", rtf);
+                Assert.Contains("Arnica:", rtf);
+                Assert.Equal("Arnica:\n3 granules le soir", Get<RichTextBox>(w, "rtb_Text").Text.Trim());
+                w.Close();
+            }
+        }
+    }
+}
