@@ -30,7 +30,7 @@ namespace PhoenixCommander.GUI
 {
     public class fr_Main : Form
     {
-        public static readonly string PATHXML = Path.GetTempPath() + "\\TempOptions.Xml";
+        public static readonly string PATHXML = Path.Combine(Path.GetTempPath(), "TempOptions.Xml");
         private PhoenixAgenda.GUI.fr_Main Cala;
         private PhoenixCards.GUI.fr_Main Pata;
         private PhoenixPics.GUI.fr_Main Poto;

@@ -40,6 +40,7 @@ namespace Phoenix.Tests.DLL
         public void OptionChangedIsRaisedOnceEventable()
         {
             Options o = Options.Instance;
+            o.IsEventable = false;   // as before the Commander's start sets it
             int raised = 0;
             OnOptionChangedHandler h = delegate { raised++; };
             Listener closed = new Listener();
