@@ -2845,7 +2845,6 @@ namespace PhoenixCards.GUI
 			// 
 			this.tsc_Container.TopToolStripPanel.ContextMenuStrip = this.cms_MenuBar;
 			this.tsc_Container.TopToolStripPanel.Controls.Add(this.ts_Menu);
-			this.tsc_Container.TopToolStripPanel.Controls.Add(this.ms_Menu);
 			// 
 			// cms_MenuBar
 			// 
@@ -3269,6 +3268,7 @@ namespace PhoenixCards.GUI
 			this.ContextMenuStrip = this.cms_MenuBar;
 			this.Controls.Add(this.ss_Status);
 			this.Controls.Add(this.tsc_Container);
+			this.Controls.Add(this.ms_Menu);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MainMenuStrip = this.ms_Menu;
 			this.MinimumSize = new System.Drawing.Size(650, 491);

@@ -44,6 +44,11 @@ namespace Phoenix.Tests.Suite
             File.Delete(xml);
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(db), Path.GetFileName(db) + "*")) File.Delete(f);
             PhoenixUpdate.Properties.Settings.Default.Reload();
+            // Mono's theme keeps the last balloon and closes it at the next one, which throws once its
+            // tray icon is disposed: each test's Commander starts with none.
+            Type theme = typeof(Form).Assembly.GetType("System.Windows.Forms.ThemeWin32Classic");
+            object current = typeof(Form).Assembly.GetType("System.Windows.Forms.ThemeEngine").GetProperty("Current", Any).GetValue(null);
+            if (theme.IsInstanceOfType(current)) theme.GetField("balloon_window", Any).SetValue(current, null);
         }
 
         static object Get(object o, string name)
