@@ -48,6 +48,21 @@ namespace Phoenix.Tests.Prescription
         }
 
         [Fact]
+        public void Print_preview_and_printer_setup_of_the_sessions_prescriptions()
+        {
+            NewDb();
+            using (fr_Main f = Prescribe("3 granules"))
+            {
+                int pages = 0;
+                Get<PhoenixDLL.Print.PrescriptionPrint>(f, "vPrescriptionPrint").Document.PrintPage += delegate { pages++; };
+                Assert.Contains(Run(() => Call(f, "MenuClick_PrintPreview"), g => { Application.DoEvents(); g.Close(); }), s => s.StartsWith("PrintPreviewDialog"));
+                Assert.True(pages > 0);
+                Run(() => Call(f, "MenuClick_SetupPrinter"), g => g.DialogResult = DialogResult.OK);
+                Assert.Equal(new System.Drawing.Printing.PrinterSettings().PrinterName, Options.Instance.PrinterSettingsPrescritions.PrinterName);
+            }
+        }
+
+        [Fact]
         public void Accepter_adds_a_prescription_that_can_be_modified_and_deleted()
         {
             int id = NewDb();
