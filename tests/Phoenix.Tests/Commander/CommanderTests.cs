@@ -24,6 +24,7 @@ namespace Phoenix.Tests.Suite
         readonly string db = TestDb.Create();
         readonly List<Form> mine = new List<Form>();
         string xml;
+        readonly string money = Options.Instance.MoneySign, header = Options.Instance.PrintPrescriptionHeader;
 
         public CommanderTests()
         {
@@ -44,6 +45,8 @@ namespace Phoenix.Tests.Suite
             File.Delete(xml);
             foreach (string f in Directory.GetFiles(Path.GetDirectoryName(db), Path.GetFileName(db) + "*")) File.Delete(f);
             PhoenixUpdate.Properties.Settings.Default.Reload();
+            Options.Instance.MoneySign = money;
+            Options.Instance.PrintPrescriptionHeader = header;
             // Mono's theme keeps the last balloon and closes it at the next one, which throws once its
             // tray icon is disposed: each test's Commander starts with none.
             Type theme = typeof(Form).Assembly.GetType("System.Windows.Forms.ThemeWin32Classic");
