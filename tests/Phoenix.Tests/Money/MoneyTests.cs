@@ -17,7 +17,7 @@ namespace Phoenix.Tests.Money
 
         public MoneyTests() { Ui.NewDb(); }
 
-        static DataGridView Grid(Form f, string name) { return Ui.Get<DataGridView>(f, name); }
+        static DataGridView Grid(Form f, string name) { return FormDriver.Get<DataGridView>(f, name); }
 
         [Fact]
         public void DebtList_ShowsPatientsInDebt_AndRefreshes()
@@ -29,8 +29,8 @@ namespace Phoenix.Tests.Money
             Assert.Equal(new[] { "Dupont" }, g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value));
             Assert.True(g.Columns["Dette_Patient"].Visible && !g.Columns["id_Patient"].Visible);
 
-            Ui.Sql("UPDATE Patient SET Dette_Patient = 20 WHERE id_Patient = ?", b);
-            Ui.Get<ToolStripButton>(f, "tsb_Refresh").PerformClick();
+            FormDriver.Sql("UPDATE Patient SET Dette_Patient = 20 WHERE id_Patient = ?", b);
+            FormDriver.Get<ToolStripButton>(f, "tsb_Refresh").PerformClick();
             Assert.Equal(2, g.Rows.Count);
             f.Close();
         }
@@ -38,8 +38,8 @@ namespace Phoenix.Tests.Money
         static fr_Main PickFirst(out TextBox amount)
         {
             fr_Main f = Ui.Show(new fr_Main());
-            Ui.Call(f, "EventDoubleClick_DGV_Dette");
-            amount = Ui.Get<TextBox>(f, "tb_DebtPayed");
+            FormDriver.Call(f, "EventDoubleClick_DGV_Dette");
+            amount = FormDriver.Get<TextBox>(f, "tb_DebtPayed");
             return f;
         }
 
@@ -49,7 +49,7 @@ namespace Phoenix.Tests.Money
             int a = Ui.Patient("Dupont", "M", new DateTime(1970, 5, 1), debt: 50);
             TextBox amount;
             fr_Main f = PickFirst(out amount);
-            Button pay = Ui.Get<Button>(f, "btn_Pay");
+            Button pay = FormDriver.Get<Button>(f, "btn_Pay");
             Assert.Equal("PDupont Dupont paye!", pay.Text);
             amount.Text = "20";
             pay.PerformClick();
@@ -67,7 +67,7 @@ namespace Phoenix.Tests.Money
             TextBox amount;
             fr_Main f = PickFirst(out amount);
             amount.Text = typed;
-            var seen = Ui.Run(() => Ui.Get<Button>(f, "btn_Pay").PerformClick());
+            var seen = FormDriver.Run(() => FormDriver.Get<Button>(f, "btn_Pay").PerformClick());
             Assert.Contains(seen, s => s.Contains(message));
             Assert.Equal(50, Ui.Debt(a));
             f.Close();
@@ -107,7 +107,7 @@ namespace Phoenix.Tests.Money
         {
             Ui.Patient("Dupont", "M", new DateTime(1970, 5, 1));
             fr_HistoryNonCameMeeting f = new fr_HistoryNonCameMeeting { FrameUse = FrameUse.UncameMeetings };
-            var seen = Ui.Run(() => Ui.Show(f));
+            var seen = FormDriver.Run(() => Ui.Show(f));
             Assert.Contains(seen, s => s.Contains("Il n'y a aucun rendez-vous non presté!"));
             Assert.True(f.IsDisposed || !f.Visible);
         }
@@ -124,13 +124,13 @@ namespace Phoenix.Tests.Money
         {
             int a = History()[0];
             fr_HistoryNonCameMeeting f = Unpaid(a);
-            var seen = Ui.Run(() => Ui.Get<ToolStripMenuItem>(f, "tsMenu_Came").PerformClick(), d =>
+            var seen = FormDriver.Run(() => FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_Came").PerformClick(), d =>
             {
-                Ui.Get<CheckBox>(d, "chk_Payed").Checked = true;
-                Ui.Get<Button>(d, "btn_OK").PerformClick();
+                FormDriver.Get<CheckBox>(d, "chk_Payed").Checked = true;
+                FormDriver.Get<Button>(d, "btn_OK").PerformClick();
             });
             Assert.Contains(seen, s => s.StartsWith("fr_MeetingManager"));
-            Assert.Equal(2, (int)Ui.Scalar("SELECT COUNT(*) FROM RendezVous WHERE a_paye = TRUE"));
+            Assert.Equal(2, (int)FormDriver.Scalar("SELECT COUNT(*) FROM RendezVous WHERE a_paye = TRUE"));
             Assert.Contains(seen, s => s.Contains("aucun rendez-vous non payé"));
         }
 
@@ -139,8 +139,8 @@ namespace Phoenix.Tests.Money
         {
             int a = History()[0];
             fr_HistoryNonCameMeeting f = Unpaid(a);
-            var seen = Ui.Run(() => Ui.Get<ToolStripMenuItem>(f, "tsMenu_Dette").PerformClick(),
-                d => Ui.Get<Button>(d, "btn_OK").PerformClick());
+            var seen = FormDriver.Run(() => FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_Dette").PerformClick(),
+                d => FormDriver.Get<Button>(d, "btn_OK").PerformClick());
             Assert.Contains(seen, s => s.StartsWith("fr_Evaluate"));
             Assert.Equal(40, Ui.Debt(a));
             f.Close();
@@ -152,7 +152,7 @@ namespace Phoenix.Tests.Money
             int a = History()[0];
             fr_HistoryNonCameMeeting f = Unpaid(a);
             PatientManager shown = null;
-            Ui.Run(() => Ui.Get<ToolStripMenuItem>(f, "tsMenu_Modify").PerformClick(), d =>
+            FormDriver.Run(() => FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_Modify").PerformClick(), d =>
             {
                 shown = ((fr_PatientManager)d).Manager;
                 d.DialogResult = DialogResult.Cancel;
@@ -171,8 +171,8 @@ namespace Phoenix.Tests.Money
             int a = Ui.Patient("Dupont", "M", new DateTime(1970, 5, 1), debt: 50);
             fr_DebtManager f = new fr_DebtManager { PatientManager = PatientManager.Create(a) };
             Ui.Show(f);
-            Ui.Get<NumericUpDown>(f, "nud_Debt").Value = paid;
-            var seen = Ui.Run(() => Ui.Get<Button>(f, "btn_OK").PerformClick());
+            FormDriver.Get<NumericUpDown>(f, "nud_Debt").Value = paid;
+            var seen = FormDriver.Run(() => FormDriver.Get<Button>(f, "btn_OK").PerformClick());
             Assert.Equal(left, Ui.Debt(a));
             Assert.Equal(paid > 50, seen.Any(s => s.Contains("supérieure à sa dette")));
         }
@@ -182,12 +182,12 @@ namespace Phoenix.Tests.Money
         {
             Options.Instance.PagaMenu.IsVisible = true;
             fr_Main f = Ui.Show(new fr_Main());
-            Ui.Get<ToolStripMenuItem>(f, "tsMenu_MenuVisible").PerformClick();
+            FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_MenuVisible").PerformClick();
             Assert.False(Options.Instance.PagaMenu.IsVisible);
-            Assert.False(Ui.Get<ToolStrip>(f, "ts_Tools").Visible);
+            Assert.False(FormDriver.Get<ToolStrip>(f, "ts_Tools").Visible);
             f.Close();
             f = Ui.Show(new fr_Main());
-            Assert.False(Ui.Get<ToolStripMenuItem>(f, "tsMenu_MenuVisible").Checked);
+            Assert.False(FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_MenuVisible").Checked);
             f.Close();
             Options.Instance.PagaMenu.IsVisible = true;
         }
@@ -196,14 +196,14 @@ namespace Phoenix.Tests.Money
         public void Menus_OpenOptionsAndAbout_AndQuitCloses()
         {
             fr_Main f = Ui.Show(new fr_Main());
-            var seen = Ui.Run(() =>
+            var seen = FormDriver.Run(() =>
             {
-                Ui.Get<ToolStripMenuItem>(f, "tsMenu_Options").PerformClick();
-                Ui.Get<ToolStripMenuItem>(f, "tsMenu_About").PerformClick();
+                FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_Options").PerformClick();
+                FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_About").PerformClick();
             }, d => d.Close());
             Assert.Contains(seen, s => s.StartsWith("fr_Options"));
             Assert.Contains(seen, s => s.StartsWith("fr_About"));
-            Ui.Get<ToolStripButton>(f, "tsb_Quit").PerformClick();
+            FormDriver.Get<ToolStripButton>(f, "tsb_Quit").PerformClick();
             Assert.True(f.IsDisposed);
         }
     }

@@ -7,6 +7,7 @@ using PhoenixDLL.Class;
 using PhoenixPics;
 using PhoenixPics.GUI;
 using Xunit;
+using static Phoenix.Tests.FormDriver;
 using static Phoenix.Tests.Prescription.PegaUi;
 
 namespace Phoenix.Tests.Pics

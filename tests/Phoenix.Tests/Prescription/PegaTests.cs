@@ -5,6 +5,7 @@ using PhoenixDLL.GUI.Seekers;
 using PhoenixPrescription.GUI;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
+using static Phoenix.Tests.FormDriver;
 using static Phoenix.Tests.Prescription.PegaUi;
 
 namespace Phoenix.Tests.Prescription

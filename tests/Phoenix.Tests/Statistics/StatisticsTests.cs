@@ -70,15 +70,15 @@ namespace Phoenix.Tests.Statistics
         {
             Rows();
             fr_Main f = Ui.Show(new fr_Main());
-            Ui.Get<ToolStripMenuItem>(f, "tsMenu_Refresh").PerformClick();
-            ZedGraphControl months = Ui.Get<ZedGraphControl>(f, "zgc_RdvOnMonth");
+            FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_Refresh").PerformClick();
+            ZedGraphControl months = FormDriver.Get<ZedGraphControl>(f, "zgc_RdvOnMonth");
             for (int i = 0; i < 200 && months.GraphPane.CurveList.Count == 12 && months.GraphPane.CurveList[0].Points[0].Y == 0; i++)
             { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             Assert.Equal(new double[] { 2, 0, 1 }, months.GraphPane.CurveList.Take(3).Select(c => c.Points[0].Y));
             Assert.Equal("Janvier", months.GraphPane.CurveList[0].Label.Text, true);
-            Assert.Equal(3, Ui.Get<ZedGraphControl>(f, "zgc_Ages").GraphPane.CurveList.Count);
-            Assert.Equal(2, Ui.Get<ZedGraphControl>(f, "zgc_Sex").GraphPane.CurveList.Count);
-            Assert.Equal("Age moyen des patients: " + 40.0.ToString("0.00") + " ans", Ui.Get<System.Windows.Forms.Label>(f, "lbl_AverageAge").Text);
+            Assert.Equal(3, FormDriver.Get<ZedGraphControl>(f, "zgc_Ages").GraphPane.CurveList.Count);
+            Assert.Equal(2, FormDriver.Get<ZedGraphControl>(f, "zgc_Sex").GraphPane.CurveList.Count);
+            Assert.Equal("Age moyen des patients: " + 40.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_AverageAge").Text);
             f.Close();
         }
 
@@ -89,7 +89,7 @@ namespace Phoenix.Tests.Statistics
             fr_Main f = Ui.Show(new fr_Main());
             string[] found = null;
             int edited = 0;
-            var seen = Ui.Run(() => Ui.Get<ToolStripButton>(f, "tsb_AgeCorrection").PerformClick(), d =>
+            var seen = FormDriver.Run(() => FormDriver.Get<ToolStripButton>(f, "tsb_AgeCorrection").PerformClick(), d =>
             {
                 if (d is fr_PatientManager)
                 {
@@ -97,10 +97,10 @@ namespace Phoenix.Tests.Statistics
                     d.DialogResult = DialogResult.OK;
                     return;
                 }
-                Ui.Get<NumericUpDown>(d, "nud_Age").Value = 45;
-                Ui.Get<Button>(d, "btn_Seek").PerformClick();
-                found = Ui.Get<DataGridView>(d, "dgv_Age").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value).ToArray();
-                Ui.Get<ToolStripMenuItem>(d, "tsMenu_ModifyOlder").PerformClick();
+                FormDriver.Get<NumericUpDown>(d, "nud_Age").Value = 45;
+                FormDriver.Get<Button>(d, "btn_Seek").PerformClick();
+                found = FormDriver.Get<DataGridView>(d, "dgv_Age").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value).ToArray();
+                FormDriver.Get<ToolStripMenuItem>(d, "tsMenu_ModifyOlder").PerformClick();
                 d.Close();
             });
             Assert.Equal(new[] { "Dupont" }, found);
@@ -114,7 +114,7 @@ namespace Phoenix.Tests.Statistics
         {
             Rows();
             fr_AgeCorrector f = Ui.Show(new fr_AgeCorrector());
-            var seen = Ui.Run(() => Ui.Get<Button>(f, "btn_Seek").PerformClick());
+            var seen = FormDriver.Run(() => FormDriver.Get<Button>(f, "btn_Seek").PerformClick());
             Assert.Contains(seen, s => s.Contains("Aucun patient n'est plus vieux que 100 ans!"));
             f.Close();
         }
@@ -124,10 +124,10 @@ namespace Phoenix.Tests.Statistics
         {
             Options.Instance.StataMenu.IsVisible = true;
             fr_Main f = Ui.Show(new fr_Main());
-            Assert.True(Ui.Get<ToolStrip>(f, "ts_Menu").Visible);
-            Ui.Get<ToolStripMenuItem>(f, "tsMenu_Visible").PerformClick();
+            Assert.True(FormDriver.Get<ToolStrip>(f, "ts_Menu").Visible);
+            FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_Visible").PerformClick();
             Assert.False(Options.Instance.StataMenu.IsVisible);
-            Assert.False(Ui.Get<ToolStrip>(f, "ts_Menu").Visible);
+            Assert.False(FormDriver.Get<ToolStrip>(f, "ts_Menu").Visible);
             f.Close();
             Options.Instance.StataMenu.IsVisible = true;
         }
@@ -136,9 +136,9 @@ namespace Phoenix.Tests.Statistics
         public void Menus_About_AndQuitCloses()
         {
             fr_Main f = Ui.Show(new fr_Main());
-            var seen = Ui.Run(() => Ui.Get<ToolStripMenuItem>(f, "tsMenu_About").PerformClick(), d => d.Close());
+            var seen = FormDriver.Run(() => FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_About").PerformClick(), d => d.Close());
             Assert.Contains(seen, s => s.StartsWith("fr_About"));
-            Ui.Get<ToolStripButton>(f, "tsb_Quit").PerformClick();
+            FormDriver.Get<ToolStripButton>(f, "tsb_Quit").PerformClick();
             Assert.True(f.IsDisposed);
         }
     }
