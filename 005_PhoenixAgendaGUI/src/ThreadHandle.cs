@@ -1,7 +1,7 @@
 /*
  * Patient search that fr_AddMeeting runs on its "Data Base Thread": by id when an existing meeting
  * is opened, by the beginning of the name and first name while the user types. The rows go to the
- * form's grid through Invoke, which also stops the marquee and writes the count. The form aborts
+ * form's grid through Invoke once its window exists, which also stops the marquee and writes the count. The form aborts
  * the thread on every keystroke and on close, so an abort ends the search silently.
  */
 using System;
@@ -89,7 +89,9 @@ namespace PhoenixAgenda.GUI
         {
             try
             {
-                if (vForm.IsHandleCreated && !vForm.IsDisposed)
+                while (!vForm.IsHandleCreated && !vForm.IsDisposed)   // set before the form is shown: wait for its window
+                    Thread.Sleep(20);
+                if (!vForm.IsDisposed)
                 {
                     vForm.Invoke(new MethodInvoker(delegate
                     {

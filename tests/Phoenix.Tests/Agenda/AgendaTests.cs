@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Phoenix.Tests.Agenda
 {
-    /// <summary>The agenda (005): its window on a filled MeetingSet, and fr_AddMeeting's add, update, delete and checks.</summary>
+    /// <summary>The agenda (005): its window on a filled MeetingSet, and double-clicks adding, opening and deleting meetings through fr_AddMeeting, and its checks.</summary>
     public class AgendaTests
     {
         static readonly DateTime Monday = DateTime.Today.AddDays(7 - ((int)DateTime.Today.DayOfWeek + 6) % 7);
@@ -65,38 +65,79 @@ namespace Phoenix.Tests.Agenda
             }
         }
 
+        /// <summary>The agenda of next week, showing the set; a double-click on a cell opens fr_AddMeeting, which the answers drive.</summary>
+        static fr_Main Agenda(MeetingSet set)
+        {
+            fr_Main agenda = new fr_Main();
+            agenda.Show();
+            agenda.MeetingSet = set;
+            Ui.Click(agenda, "tsb_Next");
+            return agenda;
+        }
+
+        static void DoubleClick(fr_Main agenda, int column, int row, params Action<Form>[] answers)
+        {
+            Ui.Run(() => Ui.Fire(agenda.av_Agenda.Controls[0], "OnCellDoubleClick", new DataGridViewCellEventArgs(column, row)), answers);
+        }
+
         [Fact]
-        public void AddMeeting_FindsThePatientByName_ThenAddsUpdatesAndDeletes()
+        public void DoubleClickOnAFreeSlot_AddsAMeetingForThePatientFoundByName()
         {
             int id;
             MeetingSet set = NewSet(out id);
-            fr_AddMeeting add = new fr_AddMeeting { MeetingSet = set, MeetingInfo = new MeetingInfo(Monday.AddHours(14), Monday.AddHours(15), 0), IsUpdate = false };
-            add.Show();
-            add.tb_Nom.Text = "du";                    // LIKE "du%" finds both, case-insensitively
-            WaitFor(() => add.vPatientCount == 2);
-            Assert.Equal("2 résultat(s).", add.tssl_SearchCount.Text);
-            add.tb_Prenom.Text = "émi";
-            WaitFor(() => add.vPatientCount == 1);
-            add.Title = "Première visite";
-            Ui.Click(add, "btn_Add");
-            Assert.Equal(DialogResult.OK, add.DialogResult);
-            Assert.Equal(2, Count("SELECT COUNT(*) FROM RendezVous"));
-            MeetingRow added = set.Rows.Single(r => r.Title == "Première visite");
-            Assert.Equal(40, added.Honoraire);
+            using (fr_Main agenda = Agenda(set))
+            {
+                DoubleClick(agenda, 0, 8, f =>       // Monday 12h00
+                {
+                    fr_AddMeeting add = (fr_AddMeeting)f;
+                    add.tb_Nom.Text = "du";            // LIKE "du%" finds both, case-insensitively
+                    WaitFor(() => add.vPatientCount == 2);
+                    add.tb_Prenom.Text = "émi";
+                    WaitFor(() => add.vPatientCount == 1);
+                    add.Title = "Première visite";
+                    Ui.Click(add, "btn_Add");
+                });
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM RendezVous WHERE Titre = \"Première visite\" AND Honoraire = 40 AND id_Patient = " + id));
+                Assert.Equal("Première visite", Cell(agenda, 0, 8));
+            }
+        }
 
-            fr_AddMeeting update = new fr_AddMeeting { MeetingSet = set, IsUpdate = true, MeetingInfo = new MeetingInfo(added.StartDate, added.EndDate, added.IDMeeting) };
-            update.Show();
-            update.IdPatient = id;
-            WaitFor(() => update.vPatientCount == 1);
-            update.Title = "Visite déplacée";
-            Ui.Click(update, "btn_Add");
-            Assert.Equal(1, Count("SELECT COUNT(*) FROM RendezVous WHERE Titre = \"Visite déplacée\""));
+        [Fact]
+        public void DoubleClickOnAMeeting_ShowsItsPatient_AndUpdatesIt()
+        {
+            int id;
+            MeetingSet set = NewSet(out id);
+            using (fr_Main agenda = Agenda(set))
+            {
+                DoubleClick(agenda, 0, 4, f =>
+                {
+                    fr_AddMeeting update = (fr_AddMeeting)f;
+                    WaitFor(() => update.vPatientCount == 1);
+                    Assert.Equal(id, update.dgv_Patient.SelectedRows[0].Cells["ID_Patient"].Value);
+                    update.Title = "Contrôle prolongé";
+                    Ui.Click(update, "btn_EndHour");
+                    Ui.Click(update, "btn_Add");
+                }, h => { ((fr_HourSelector)h).nud_Hour.Value = 12; Ui.Click(h, "btn_Ok"); });
+                MeetingRow row = set.Rows.Single();
+                Assert.Equal(Monday.AddHours(12), row.EndDate);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM RendezVous WHERE Titre = \"Contrôle prolongé\" AND id_Patient = " + id));
+                Assert.Equal("Contrôle prolongé", Cell(agenda, 0, 4));
+                Assert.IsType<MeetingInfo>(((DataGridView)agenda.av_Agenda.Controls[0]).Rows[7].Cells[0].Tag);   // 11h30 is in it now
+            }
+        }
 
-            fr_AddMeeting remove = new fr_AddMeeting { MeetingSet = set, IsUpdate = true, MeetingInfo = new MeetingInfo(added.StartDate, added.EndDate, added.IDMeeting) };
-            remove.Show();
-            Ui.Run(() => Ui.Click(remove, "btn_Cancel"), Ui.Say(DialogResult.Yes));
-            Assert.Equal(1, Count("SELECT COUNT(*) FROM RendezVous"));
-            Assert.False(set.TryGet(added.IDMeeting, out added));
+        [Fact]
+        public void DoubleClickOnAMeeting_Supprimer_DeletesIt()
+        {
+            int id;
+            MeetingSet set = NewSet(out id);
+            using (fr_Main agenda = Agenda(set))
+            {
+                DoubleClick(agenda, 0, 4, f => Ui.Click(f, "btn_Cancel"), Ui.Say(DialogResult.Yes));
+                Assert.Equal(0, Count("SELECT COUNT(*) FROM RendezVous"));
+                Assert.Empty(set.Rows);
+                Assert.Null(Cell(agenda, 0, 4));
+            }
         }
 
         [Fact]
