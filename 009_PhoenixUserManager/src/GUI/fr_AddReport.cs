@@ -64,9 +64,6 @@ namespace PhoenixUserManager.GUI
                     return;
                 }
 
-                // fr_Inscription's load step closes it without setting DialogResult for an
-                // existing or searched registration, which makes ShowDialog return Cancel; this
-                // form then stays open with vUserManager unfilled.
                 fr_Inscription vfrInscription = new fr_Inscription();
                 vDialogResult = vfrInscription.ShowDialog();
 
@@ -74,9 +71,6 @@ namespace PhoenixUserManager.GUI
                     return;
                 if (GetUserID(ref vUserID) == false)
                     MessageBox.Show("Votre identifiant est erroné. Impossible de créer un rapport!");
-                // On this path the window title is not extended with the user's name.
-                vUserManager.Fill(vUserID);
-                return;
             }
             try
             {

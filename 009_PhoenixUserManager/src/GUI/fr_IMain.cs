@@ -55,6 +55,13 @@ namespace PhoenixUserManager.GUI
         private void MenuClick_Search(Object sender, EventArgs e)
         {
             fr_SearchLog frSearchLog = new fr_SearchLog();
+            try
+            {
+                UserManager vUser = new UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
+                vUser.Fill(UserManager.GetIDInRegistry(vUser.Software));
+                frSearchLog.UserManager = vUser;
+            }
+            catch (NullReferenceException) { }   // nobody registered: the window has no user to list
             frSearchLog.ShowDialog();
         }
         /// <summary>

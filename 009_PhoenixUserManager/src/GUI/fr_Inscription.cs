@@ -57,7 +57,7 @@ namespace PhoenixUserManager.GUI
                     //2 Oui
                     fr_SearchUser vfrUserSearch = new fr_SearchUser();
                     vfrUserSearch.Software = vUserManager.Software;
-                    vfrUserSearch.ShowDialog();
+                    this.DialogResult = vfrUserSearch.ShowDialog();
 
                     this.Close();
                 }

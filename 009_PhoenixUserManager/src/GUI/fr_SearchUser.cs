@@ -80,6 +80,7 @@ namespace PhoenixUserManager.GUI
                 		                                                                               "Phoenix");
                 userManager.GetIDInRegistry();
 
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }catch(Exception ex) { MessageBox.Show("Une erreur est intervenue (" + ex.Message + ")", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);}
         }

@@ -179,6 +179,44 @@ namespace Phoenix.Tests.UserManager
         }
 
         [Fact]
+        public void IMain_SearchLog_ListsTheRegisteredUsersReports()
+        {
+            int id = NewUser(NewMail());
+            UM.SetInRegistry(id, Soft);
+            UM u = new UM("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", Soft);
+            u.AddReport(id, "Un", "Premier");
+            u.AddReport(id, "Deux", "Second");
+            int rows = -1;
+            string title = null;
+            FormDriver.Run(() => Call(new fr_IMain(), "MenuClick_Search"), s => { rows = Get<DataGridView>(s, "dgv").Rows.Count; title = s.Text; s.Close(); });
+            Assert.Equal(2, rows);
+            Assert.EndsWith(" Dupont", title);
+        }
+
+        [Fact]
+        public void AddReport_AfterARegistrationFoundBySearch_SendsUnderThatUser()
+        {
+            string mail = NewMail();
+            int id = NewUser(mail);
+            fr_AddReport f = new fr_AddReport();
+            box.Answer(DialogResult.Yes, DialogResult.Yes, DialogResult.Yes);   // S'inscrire? / Etes-vous inscrit? / Etes vous bien ...?
+            FormDriver.Run(() => f.Show(), g =>
+            {
+                if (!(g is fr_SearchUser)) return;
+                Get<TextBox>(g, "tb_Mail").Text = mail;
+                Call(g, "Click_SeekUser");
+                Get<DataGridView>(g, "dgv_User").Rows[0].Selected = true;
+                Call(g, "DoubleClick_Dgv");
+            }, DialogResult.Yes);
+            Assert.EndsWith(" Dupont)", f.Text);
+            Get<TextBox>(f, "tb_Title").Text = "Bogue";
+            Get<TextBox>(f, "tb_Message").Text = "Après la recherche";
+            Call(f, "Click_Send");
+            Assert.Equal("Après la recherche", Select("SELECT * FROM Log WHERE IDUser = " + id).Rows[0]["Message"]);
+            f.Dispose();
+        }
+
+        [Fact]
         public void AddReport_EmptyMessage_WarnsAndSendsNothing()
         {
             int id = NewUser(NewMail());
