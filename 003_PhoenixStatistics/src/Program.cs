@@ -16,7 +16,9 @@ namespace PhoenixStatistics
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            Application.Run(new fr_Main());
+            fr_Main frMain = new fr_Main();
+            frMain.CalculateStatistics();
+            Application.Run(frMain);
 
         }
     }

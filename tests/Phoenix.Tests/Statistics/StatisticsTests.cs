@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PhoenixDLL.Class;
 using PhoenixDLL.GUI.Managers;
@@ -80,6 +81,22 @@ namespace Phoenix.Tests.Statistics
             Assert.Equal(2, FormDriver.Get<ZedGraphControl>(f, "zgc_Sex").GraphPane.CurveList.Count);
             Assert.Equal("Age moyen des patients: " + 40.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_AverageAge").Text);
             f.Close();
+        }
+
+        [Fact]
+        public void Start_ShowsTheDatabasesFigures()
+        {
+            Rows();
+            string average = null;
+            double january = -1;
+            FormDriver.Run(() => typeof(fr_Main).Assembly.GetType("PhoenixStatistics.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null), f =>
+            {
+                average = FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_AverageAge").Text;
+                january = FormDriver.Get<ZedGraphControl>(f, "zgc_RdvOnMonth").GraphPane.CurveList[0].Points[0].Y;
+                f.Close();
+            });
+            Assert.Equal("Age moyen des patients: " + 40.0.ToString("0.00") + " ans", average);
+            Assert.Equal(2, january);
         }
 
         [Fact]
