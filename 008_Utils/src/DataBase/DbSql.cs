@@ -58,16 +58,16 @@ namespace Utils.DataBase
 
 		public virtual int ExecuteNonQuery( string _SqlQuery , bool _IsManagedConnection  , ref object _LastID )
 		{
-			int i = ExecuteNonQuery( _SqlQuery , _IsManagedConnection);
+			if ( _IsManagedConnection ) Open();	// LastID asks the connection that made the insert
+			int i = ExecuteNonQuery( _SqlQuery , false);
 			_LastID = LastID();
+			if ( _IsManagedConnection ) Close();
 			return i;
 		}
 		
 		public virtual int ExecuteNonQuery( string _SqlQuery , ref object _LastID )
 		{
-			int i = ExecuteNonQuery( _SqlQuery );
-			_LastID = LastID();
-			return i;
+			return ExecuteNonQuery( _SqlQuery , true , ref _LastID );
 		}
 		
 		public virtual int ExecuteNonQuery( ref object _LastID )

@@ -855,8 +855,8 @@ namespace Utils.Logs
 		/// <returns>An IEnumerator</returns>
 		public System.Collections.IEnumerator GetEnumerator()
 		{
-			// Returns the set itself rather than a fresh enumerator, so every loop over one set
-			// shares vIndex. Reset puts the cursor back before the first entry.
+			// Returns the set itself, its cursor put back before the first entry.
+			Reset();
 			return (IEnumerator)this;
 		}
 		#endregion IEnumerator Members

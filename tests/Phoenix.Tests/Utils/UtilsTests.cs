@@ -61,6 +61,33 @@ namespace Phoenix.Tests.Utils
         }
 
         [Fact]
+        public void LogSet_EveryLoopStartsAtTheFirstEntry()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".wlg");
+            LogSet set = new LogSet(path);
+            set.Add(LogRow.Parse(new DateTime(2010, 3, 7) + "|Error|Titre 1|Message 1|"));
+            set.Add(LogRow.Parse(new DateTime(2010, 3, 8) + "|Error|Titre 2|Message 2|"));
+            set.Save();
+            LogSet back = new LogSet(path);
+            back.Fill();
+            List<string> titles = new List<string>();
+            foreach (LogRow r in back) titles.Add(r.Title);
+            foreach (LogRow r in back) titles.Add(r.Title);
+            Assert.Equal(new[] { "Titre 1", "Titre 2", "Titre 1", "Titre 2" }, titles);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void OleDbSql_ManagedInsert_ReturnsTheNewId()
+        {
+            OleDbSql db = new OleDbSql(TestDb.Create());
+            object id = null;
+            Assert.Equal(1, db.ExecuteNonQuery("INSERT INTO Medicament (Nom) VALUES ('Arnica')", ref id));
+            Assert.Equal(1, db.ExecuteNonQuery("INSERT INTO Medicament (Nom) VALUES ('Belladonna')", ref id));
+            Assert.Equal("Belladonna", db.ExecuteScalar("SELECT Nom FROM Medicament WHERE id_medicament = " + id));
+        }
+
+        [Fact]
         public void OptionContainer_SavesInTheProgramFolder_AndSerializerLoadsIt()
         {
             string file = Path.Combine(ApplicationPath.CommandPath, "Options.srz");
