@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PhoenixCards.GUI;
@@ -51,13 +52,30 @@ namespace Phoenix.Tests.Cards
 
         T C<T>(string name) { return Ui.Get<T>(m, name); }
 
+        static byte[] Jpeg()
+        {
+            using (MemoryStream s = new MemoryStream())
+            {
+                new Bitmap(20, 10).Save(s, System.Drawing.Imaging.ImageFormat.Jpeg);
+                return s.ToArray();
+            }
+        }
+
+        /// <summary>The open patient's thumbnails once the picture thread has loaded them, on the pictures' tab.</summary>
+        ListView Thumbs()
+        {
+            ListView thumbs = C<ListView>("lv_Thumb");
+            for (int i = 0; i < 100 && thumbs.Items.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            C<TabControl>("tc_General").SelectedTab = C<TabPage>("tab_Pics");
+            return thumbs;
+        }
+
         [Fact]
         public void Card_IsOpenedEditedSavedAndRestored()
         {
             int id = Patient("Dupont", "Allergie: aucune");
             Open("Dupont");
             Assert.Equal("Jean Dupont", C<ToolStripStatusLabel>("tssl_Name").Text);
-            Assert.True(C<ToolStripButton>("tsb_SendMail").Available);
             RichTextBox card = C<RichTextBox>("tb_FicheMed");
             Assert.Equal("Allergie: aucune", card.Text);
 
@@ -99,6 +117,9 @@ namespace Phoenix.Tests.Cards
         [Fact]
         public void Patient_IsAddedModifiedAndDeleted()
         {
+            Db.Insert("INSERT INTO Medecin (Nom, Prenom) VALUES ('House', 'Greg')");
+            Db.Insert("INSERT INTO Honoraire (Nom) VALUES ('MGEN')");
+            Db.Insert("INSERT INTO Reputation (Nom) VALUES ('Voisin')");
             m = new fr_Main();
             m.Show();
             Ui.Run(() => Ui.Click(m, "tsmi_AddPatient"), f =>
@@ -109,13 +130,76 @@ namespace Phoenix.Tests.Cards
             });
             Assert.Equal("Paul Martin", C<ToolStripStatusLabel>("tssl_Name").Text);
             int id = Convert.ToInt32(Value("SELECT id_Patient FROM Patient WHERE Nom = 'Martin'"));
+            Func<object[]> links = () => Db.Row("SELECT id_Medecin, id_Honoraire, id_Reputation FROM Patient WHERE id_Patient = ?", id).ItemArray;
 
-            Ui.Run(() => Ui.Click(m, "tssl_Name"), f => { Ui.Get<TextBox>(f, "tb_Ville").Text = "Lyon"; Ui.Click(f, "btn_OK"); });
+            Ui.Run(() => Ui.Click(m, "tssl_Name"), f =>
+            {
+                Ui.Get<TextBox>(f, "tb_Ville").Text = "Lyon";
+                Ui.Click(f, "btn_Medecin");
+                Ui.Click(f, "btn_Mutuelle");
+                Ui.Click(f, "btn_Reputation");
+                Ui.Click(f, "btn_OK");
+            }, Ui.Pick("House"), Ui.Pick("MGEN"), Ui.Pick("Voisin"));
             Assert.Equal("Lyon", Value("SELECT Ville FROM Patient WHERE id_Patient = ?", id));
+            Assert.DoesNotContain(DBNull.Value, links());
 
+            // deleting his doctor, mutuelle and reputation takes them off the patient
+            foreach (string[] del in new[] { new[] { "Doc", "House" }, new[] { "Mut", "MGEN" }, new[] { "Reput", "Voisin" } })
+                Ui.Run(() => Ui.Click(m, "tsmi_Del" + del[0]), Ui.Pick(del[1]), f => Ui.Click(f, "btn_OK"), Ui.Say(DialogResult.Yes));
+            Assert.All(links(), v => Assert.Equal(DBNull.Value, v));
+
+            // the patient goes with his meetings, photos and prescriptions
+            Meeting(id, DateTime.Today.AddDays(-3));
+            Db.Insert("INSERT INTO Photo (id_patient, BinPic, thumb) VALUES (?, ?, ?)", id, Jpeg(), Jpeg());
+            Db.Insert("INSERT INTO Prescription (id_Patient, id_medicament, Date_P) VALUES (?, ?, ?)", id, Db.Insert("INSERT INTO Medicament (Nom) VALUES ('Arnica')"), DateTime.Today);
             Ui.Run(() => Ui.Click(m, "tsMenu_Supprimer"), Ui.Say(DialogResult.Yes));
             Assert.Equal("Session fermée", C<ToolStripStatusLabel>("tssl_Name").Text);
             Assert.Null(Db.Row("SELECT * FROM Patient WHERE id_Patient = ?", id));
+            foreach (string table in new[] { "RendezVous", "Photo", "Prescription" })
+                Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM " + table)));
+        }
+
+        [Fact]
+        public void Patient_PickedInTheSeekerIsModified()
+        {
+            Patient("Dupont");
+            int id = Patient("Durand");
+            m = new fr_Main();
+            m.Show();
+            Ui.Run(() => Ui.Click(m, "tsmi_ModPatient"), Ui.Pick("Durand"), f => { Ui.Get<TextBox>(f, "tb_Ville").Text = "Lyon"; Ui.Click(f, "btn_OK"); });
+            Assert.Equal("Lyon", Value("SELECT Ville FROM Patient WHERE id_Patient = ?", id));
+        }
+
+        [Fact]
+        public void DeepSearch_FindsThePatientByHisCardAndOpensIt()
+        {
+            Patient("Dupont", "Allergie: aucune");
+            Patient("Durand", "Allergie: pollen");
+            m = new fr_Main();
+            m.Show();
+            Ui.Run(() => Ui.Click(m, "tsmi_DeepSeek"), Ui.Pick("pollen"));
+            Assert.Equal("Jean Durand", C<ToolStripStatusLabel>("tssl_Name").Text);
+            Assert.Equal("Allergie: pollen", C<RichTextBox>("tb_FicheMed").Text);
+        }
+
+        [Fact]
+        public void Mail_HandsThePatientsAddressToTheSystem()
+        {
+            Patient("Dupont");
+            // the system is handed "mailto:jean@exemple.fr": a program of that name on the PATH notes that it was started
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), started = Path.Combine(dir, "started");
+            string program = Path.Combine(dir, "mailto:jean@exemple.fr");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(program, "#!/bin/sh\ntouch '" + started + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x '" + program + "'").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Open("Dupont");
+            Assert.True(C<ToolStripButton>("tsb_SendMail").Available);
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try { Ui.Click(m, "tsb_SendMail"); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            for (int i = 0; i < 100 && !File.Exists(started); i++) System.Threading.Thread.Sleep(50);
+            Assert.True(File.Exists(started));
         }
 
         [Fact]
@@ -148,6 +232,24 @@ namespace Phoenix.Tests.Cards
             });
             Assert.Equal(PhoenixMoney.GUI.FrameUse.UncameMeetings, use);
             Assert.Equal(1, rows);
+        }
+
+        [Fact]
+        public void UnpaidMeetings_OfThePatientAreListed()
+        {
+            int id = Patient("Dupont");
+            int unpaid = Meeting(id, DateTime.Today.AddDays(-5).AddHours(10), came: true);
+            Meeting(id, DateTime.Today.AddDays(-4).AddHours(10), came: true, payed: true);
+            Meeting(id, DateTime.Today.AddDays(-3).AddHours(10));
+            Meeting(Patient("Durand"), DateTime.Today.AddDays(-5).AddHours(10), came: true);
+            Open("Dupont");
+            int[] listed = null;
+            Ui.Run(() => Ui.Click(m, "tssm_Unpayed"), f =>
+            {
+                listed = Ui.Get<DataGridView>(f, "dgv_NonMeetings").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["id_rdv"].Value).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { unpaid }, listed);
         }
 
         /// <summary>Opens today's meeting of Dupont (fee 50) in fr_Today and hands the dialog to <paramref name="act"/>.</summary>
@@ -211,13 +313,25 @@ namespace Phoenix.Tests.Cards
         }
 
         [Fact]
-        public void Today_AMeetingAlreadyPaidIsNotOffered()
+        public void Today_ChangedFeeIsCharged_AndAFeeNotANumberIsRefused()
         {
             int id = Patient("Dupont");
-            Meeting(id, DateTime.Today.AddHours(12), came: true, payed: true);
-            Open("Dupont");
-            Assert.False(C<ToolStripButton>("tsb_Today").Available);
-            Assert.Equal("", C<ToolStripStatusLabel>("tssl_HasRdv").Text);
+            Meeting(id, DateTime.Today.AddHours(12));
+            string shown = null;
+            string[] seen = Today(f =>
+            {
+                Ui.Get<TextBox>(f, "tb_Payment").Text = "30";
+                Ui.Click(f, "btn_Modify");
+                Ui.Get<TextBox>(f, "tb_Honoraire").Text = "4x";
+                Ui.Click(f, "btn_Modify");
+                Ui.Get<TextBox>(f, "tb_Honoraire").Text = "40";
+                Ui.Click(f, "btn_Modify");
+                shown = Ui.Get<ToolStripStatusLabel>(f, "tssl_Debt").Text;
+                Ui.Click(f, "btn_Pay");
+            }, Ui.Say(DialogResult.OK), Ui.Say(DialogResult.Yes));
+            Assert.StartsWith("Veuillez entrer une valeur numérique", seen[1]);
+            Assert.Equal("Dette: 10 €", shown);
+            Assert.Equal(10, Convert.ToInt32(Value("SELECT Dette_Patient FROM Patient WHERE id_Patient = ?", id)));
         }
 
         [Fact]
@@ -248,6 +362,44 @@ namespace Phoenix.Tests.Cards
             Assert.Contains("Arnica", doc.Bookmarks.Item(ref presc).Range.Rtf);
             Assert.Contains("3 granules", doc.Bookmarks.Item(ref presc).Range.Rtf);
             foreach (Form w in Application.OpenForms.OfType<Microsoft.Office.Interop.Word.DocumentWindow>().ToArray()) w.Dispose();
+        }
+
+        [Fact]
+        public void Prescriptions_AreSearchedBetweenTwoDates()
+        {
+            int id = Patient("Dupont");
+            int drug = Db.Insert("INSERT INTO Medicament (Nom, Rmq) VALUES ('Arnica', '')");
+            foreach (int days in new[] { -40, -10, 10 })
+                Db.Insert("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, ?, ?, ?)", id, drug, DateTime.Today.AddDays(days), "J" + days);
+            Open("Dupont");
+            string[] found = null;
+            Ui.Run(() => Ui.Click(m, "tsb_ManagePresc"), f =>
+            {
+                Ui.Get<DateTimePicker>(f, "dtp_From").Value = DateTime.Today.AddDays(-20);
+                Ui.Click(f, "btn_Seek");
+                found = Ui.Get<DataGridView>(f, "dgv_Prescriptions").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["p.Rmq"].Value).ToArray();
+                f.Close();
+            });
+            Assert.Equal(new[] { "J-10" }, found);
+        }
+
+        [Fact]
+        public void Prescription_IsModifiedAndDeletedFromThePrescriptionsTab()
+        {
+            int id = Patient("Dupont");
+            int drug = Db.Insert("INSERT INTO Medicament (Nom, Rmq) VALUES ('Arnica', '')");
+            int presc = Db.Insert("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, ?, ?, 'matin')", id, drug, DateTime.Today);
+            Open("Dupont");
+            DataGridView grid = C<DataGridView>("dgv_Prescription");
+            grid.Rows[0].Selected = true;
+            Ui.Run(() => Ui.Click(m, "tsmi_ModifyPrescription"), f => { Ui.Get<TextBox>(f, "tb_Rmq").Text = "soir"; Ui.Click(f, "btn_OK"); });
+            Assert.Equal("soir", Value("SELECT Rmq FROM Prescription WHERE id_Prescription = ?", presc));
+            Assert.Equal("soir", grid.Rows[0].Cells["p.Rmq"].Value);
+
+            grid.Rows[0].Selected = true;
+            Ui.Run(() => Ui.Click(m, "tsmi_DelPrescription"), f => Ui.Click(f, "btn_OK"), Ui.Say(DialogResult.Yes));
+            Assert.Null(Db.Row("SELECT * FROM Prescription WHERE id_Prescription = ?", presc));
+            Assert.Equal(0, grid.Rows.Count);
         }
 
         [Fact]
@@ -287,10 +439,8 @@ namespace Phoenix.Tests.Cards
             Assert.Equal("Dos", Value("SELECT Remarques FROM Photo WHERE id_patient = ?", id));
 
             Ui.Run(() => Ui.Click(m, "tsmi_SeekPatient"), Ui.Say(DialogResult.No), Ui.Pick("Dupont"));
-            ListView thumbs = C<ListView>("lv_Thumb");
-            for (int i = 0; i < 100 && thumbs.Items.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            ListView thumbs = Thumbs();
             Assert.Equal(1, thumbs.Items.Count);
-            C<TabControl>("tc_General").SelectedTab = C<TabPage>("tab_Pics");
             thumbs.Items[0].Selected = true;
             Assert.Equal("Dos", C<TextBox>("tb_Remarks").Text);
             PictureBox pb = C<PictureBox>("pb_Picture");
@@ -298,6 +448,24 @@ namespace Phoenix.Tests.Cards
             Image shown = null;
             Ui.Run(() => Ui.Fire(pb, "OnDoubleClick", EventArgs.Empty), f => { shown = ((PhoenixDLL.GUI.fr_FullScreenPicture)f).Image; f.Close(); });
             Assert.Same(pb.Image, shown);
+        }
+
+        [Fact]
+        public void Photo_RemarkIsChanged_AndPhotoDeleted()
+        {
+            int id = Patient("Dupont");
+            int photo = Db.Insert("INSERT INTO Photo (id_patient, BinPic, thumb, Remarques) VALUES (?, ?, ?, 'Dos')", id, Jpeg(), Jpeg());
+            Open("Dupont");
+            ListView thumbs = Thumbs();
+            thumbs.Items[0].Selected = true;
+            Ui.Click(m, "btn_PicModify");
+            C<TextBox>("tb_Remarks").Text = "Genou";
+            Ui.Click(m, "btn_PicModify");
+            Assert.Equal("Genou", Value("SELECT Remarques FROM Photo WHERE id_photo = ?", photo));
+
+            Ui.Run(() => Ui.Click(m, "btn_PicDel"), Ui.Say(DialogResult.Yes));
+            Assert.Null(Db.Row("SELECT * FROM Photo WHERE id_photo = ?", photo));
+            Assert.Empty(thumbs.Items);
         }
 
         [Fact]
