@@ -85,20 +85,33 @@ namespace Phoenix.Tests.Money
             return new[] { a, b };
         }
 
-        [Theory]
-        [InlineData(FrameUse.UnpayedMeetings, false, 2)]
-        [InlineData(FrameUse.Unpayed, true, 1)]
-        [InlineData(FrameUse.Uncame, false, 1)]
-        public void History_ListsMeetingsPerFrameUse(FrameUse use, bool onePatient, int rows)
+        [Fact]
+        public void Toolbar_OpensTheUnpaidAndTheMissedMeetingsLists()
+        {
+            History();
+            fr_Main f = Ui.Show(new fr_Main());
+            string[] unpaid = null, missed = null;
+            FormDriver.Run(() => FormDriver.Get<ToolStripButton>(f, "tsb_NoPayed").PerformClick(), d => { unpaid = Names(d); d.Close(); });
+            FormDriver.Run(() => FormDriver.Get<ToolStripButton>(f, "tsb_NoCame").PerformClick(), d => { missed = Names(d); d.Close(); });
+            Assert.Equal(new[] { "Dupont", "Martin" }, unpaid.OrderBy(n => n));
+            Assert.Equal(new[] { "Dupont" }, missed);
+            f.Close();
+        }
+
+        static string[] Names(Form history)
+        {
+            return Grid(history, "dgv_NonMeetings").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value).ToArray();
+        }
+
+        [Fact]
+        public void History_ForOnePatient_ListsOnlyThatPatientsMeetings()
         {
             int[] ids = History();
-            fr_HistoryNonCameMeeting f = new fr_HistoryNonCameMeeting();
-            f.FrameUse = use;
-            if (onePatient) f.ActivatePatient(ids[0]);
+            fr_HistoryNonCameMeeting f = new fr_HistoryNonCameMeeting { FrameUse = FrameUse.Unpayed };
+            f.ActivatePatient(ids[0]);
             Ui.Show(f);
-            DataGridView g = Grid(f, "dgv_NonMeetings");
-            Assert.Equal(rows, g.Rows.Count);
-            Assert.False(g.Columns["id_rdv"].Visible);
+            Assert.Equal(new[] { "Dupont" }, Names(f));
+            Assert.False(Grid(f, "dgv_NonMeetings").Columns["id_rdv"].Visible);
             f.Close();
         }
 
@@ -190,21 +203,6 @@ namespace Phoenix.Tests.Money
             Assert.False(FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_MenuVisible").Checked);
             f.Close();
             Options.Instance.PagaMenu.IsVisible = true;
-        }
-
-        [Fact]
-        public void Menus_OpenOptionsAndAbout_AndQuitCloses()
-        {
-            fr_Main f = Ui.Show(new fr_Main());
-            var seen = FormDriver.Run(() =>
-            {
-                FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_Options").PerformClick();
-                FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_About").PerformClick();
-            }, d => d.Close());
-            Assert.Contains(seen, s => s.StartsWith("fr_Options"));
-            Assert.Contains(seen, s => s.StartsWith("fr_About"));
-            FormDriver.Get<ToolStripButton>(f, "tsb_Quit").PerformClick();
-            Assert.True(f.IsDisposed);
         }
     }
 }

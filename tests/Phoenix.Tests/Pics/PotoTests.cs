@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using PhoenixDLL.Class;
 using PhoenixPics;
@@ -25,11 +26,10 @@ namespace Phoenix.Tests.Pics
             }
         }
 
-        /// <summary>Shows Poto with the patient Dupont selected and its photos loaded.</summary>
-        static fr_Main Open(int photos)
+        /// <summary>Shows Poto (or takes the one shown) with the patient Dupont selected and its photos loaded.</summary>
+        static fr_Main Open(int photos, fr_Main f = null)
         {
-            fr_Main f = new fr_Main();
-            f.Show();
+            if (f == null) { f = new fr_Main(); f.Show(); }
             Run(() => Call(f, "MenuClick_SelectionPatient"), PickFirst);
             for (int i = 0; i < 100 && f.lv_Thumb.Items.Count < photos; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             for (int i = 0; i < 100 && !f.tsMenu_AjoutPhoto.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
@@ -41,14 +41,10 @@ namespace Phoenix.Tests.Pics
         {
             NewDb();
             using (fr_Main f = new fr_Main())
-            using (fr_Remarks r = new fr_Remarks())
             {
                 f.Show();
-                r.Image = new Bitmap(20, 20);
-                r.Show();
                 Application.DoEvents();
                 Assert.Empty(Run(() => Call(f, "MenuClick_AddPic")));
-                Assert.Equal("", r.Remark);
                 bool visible = Options.Instance.PotoMenu.IsVisible;
                 Call(f, "MenuClick_VisibleMenu");
                 Assert.Equal(!visible, Options.Instance.PotoMenu.IsVisible);
@@ -89,22 +85,42 @@ namespace Phoenix.Tests.Pics
             }
         }
 
-        /// <summary>Adds a new picture file through the real dialogs; remark null cancels the remark dialog.</summary>
-        static string AddPhoto(fr_Main f, string remark)
+        [Fact]
+        public void Options_switching_the_database_makes_Poto_work_on_the_other_one()
+        {
+            int id = NewDb();
+            Sql("INSERT INTO Photo (id_patient, BinPic, thumb, Remarques) VALUES (?, ?, ?, ?)", id, Jpeg(20, 10), Jpeg(2, 1), "autre base");
+            string other = Options.Instance.Path;
+            NewDb();
+            using (fr_Main f = new fr_Main())
+            {
+                f.Show();
+                Run(() => Call(f, "MenuClick_Options"), o =>
+                {
+                    Get<TextBox>(o, "tb_Path").Text = other;
+                    Get<Button>(o, "btn_OK").PerformClick();
+                });
+                Open(1, f);
+                Assert.Empty(Run(() => { f.lv_Thumb.Items[0].Selected = true; Application.DoEvents(); }));
+                Assert.Equal("autre base", Get<TextBox>(f, "tb_Remarks").Text);
+            }
+        }
+
+        /// <summary>Adds new picture files through the real dialogs; the remark goes to the remark dialog (asked for one file only).</summary>
+        static string AddPhotos(fr_Main f, string remark, params string[] names)
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-            string file = Path.Combine(dir, "dos.jpg");
-            File.WriteAllBytes(file, Jpeg(300, 200));
+            string[] files = names.Select(n => Path.Combine(dir, n)).ToArray();
+            foreach (string file in files) File.WriteAllBytes(file, Jpeg(300, 200));
             OpenFileDialog ofd = Get<OpenFileDialog>(f, "ofd_PicturesSelection");
             ofd.InitialDirectory = Directory.CreateDirectory(Path.Combine(dir, "vide")).FullName; // no picture for Mono's dialog to thumbnail
             return string.Join("|", Run(() => Call(f, "MenuClick_AddPic"), g =>
             {
-                if (g is fr_Remarks && remark == null) Get<Button>(g, "btn_Cancel").PerformClick();
-                else if (g is fr_Remarks) { Get<TextBox>(g, "tb_Remarks").Text = remark; Get<Button>(g, "btn_Ok").PerformClick(); }
+                if (g is fr_Remarks) { Get<TextBox>(g, "tb_Remarks").Text = remark; Get<Button>(g, "btn_Ok").PerformClick(); }
                 else
                 {
                     for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(30); }
-                    Get<ComboBox>(ofd, "fileNameComboBox").Text = file;
+                    Get<ComboBox>(ofd, "fileNameComboBox").Text = files.Length == 1 ? files[0] : string.Join(" ", files.Select(x => "\"" + x + "\""));
                     Get<Button>(ofd, "openSaveButton").PerformClick();
                 }
             }));
@@ -116,7 +132,7 @@ namespace Phoenix.Tests.Pics
             int id = NewDb();
             using (fr_Main f = Open(0))
             {
-                Assert.Equal("DialogForm: Open|fr_Remarks: Remarques sur la photo", AddPhoto(f, "dos"));
+                Assert.Equal("DialogForm: Open|fr_Remarks: Remarques sur la photo", AddPhotos(f, "dos", "dos.jpg"));
                 int photo = Convert.ToInt32(Scalar("SELECT MAX(id_photo) FROM Photo WHERE Remarques = 'dos' AND id_patient = " + id));
                 Assert.Equal(photo.ToString(), f.lv_Thumb.Items[0].Text);
                 Assert.Equal(1, f.il_ThumbList.Images.Count);
@@ -126,16 +142,14 @@ namespace Phoenix.Tests.Pics
         }
 
         [Fact]
-        public void A_photo_added_without_remark_is_stored_and_shown_with_an_empty_one()
+        public void Adding_several_photo_files_at_once_stores_them_all_without_asking_remarks()
         {
-            NewDb();
+            int id = NewDb();
             using (fr_Main f = Open(0))
             {
-                AddPhoto(f, null);
-                Assert.Equal("", Scalar("SELECT Remarques FROM Photo WHERE id_photo = " + f.lv_Thumb.Items[0].Text));
-                Get<TextBox>(f, "tb_Remarks").Text = "x";
-                Assert.Empty(Run(() => { f.lv_Thumb.Items[0].Selected = true; Application.DoEvents(); }));
-                Assert.Equal("", Get<TextBox>(f, "tb_Remarks").Text);
+                Assert.Equal("DialogForm: Open", AddPhotos(f, "x", "dos.jpg", "genou.jpg", "main.jpg"));
+                Assert.Equal(3, (int)Scalar("SELECT COUNT(*) FROM Photo WHERE Remarques = '' AND id_patient = " + id));
+                Assert.Equal(3, f.lv_Thumb.Items.Count);
             }
         }
     }

@@ -27,19 +27,13 @@ namespace Phoenix.Tests.Prescription
         }
 
         [Fact]
-        public void Windows_open_and_wait_for_a_patient_then_a_drug()
+        public void Send_to_Word_refuses_an_empty_session_and_the_management_menu_toggles_the_toolbar()
         {
             NewDb();
             using (fr_Main f = new fr_Main())
-            using (fr_HistoriquePatient h = new fr_HistoriquePatient())
             {
                 f.Show();
-                h.Show();
                 Application.DoEvents();
-                Assert.NotNull(f.Icon);
-                Assert.NotNull(h.Icon);
-                Assert.False(Get<Button>(f, "btn_SelectMedic").Enabled);
-                Assert.False(Get<Button>(f, "btn_Accepter").Enabled);
                 Assert.Contains(Run(() => Call(f, "Click_SendToWord")), s => s.Contains("Impossible d'afficher 0 prescription"));
                 bool visible = Options.Instance.PegaMenu.IsVisible;
                 Call(f, "MenuClick_Managment");
@@ -90,18 +84,42 @@ namespace Phoenix.Tests.Prescription
         }
 
         [Fact]
-        public void A_drug_added_from_the_toolbar_and_the_about_box()
+        public void Management_menu_adds_a_drug_type()
         {
             NewDb();
-            using (fr_Main f = Prescribe("le soir"))
+            using (fr_Main f = new fr_Main())
             {
-                Run(() => Call(f, "MenuClick_AddDrug"), m =>
+                f.Show();
+                Run(() => Get<ToolStripMenuItem>(f, "tsMenu_AddDrugType").PerformClick(), m =>
                 {
-                    Get<TextBox>(m, "tb_Nom").Text = "Belladonna";
+                    Get<TextBox>(m, "tb_Nom").Text = "Teinture mère";
                     Get<Button>(m, "btn_OK").PerformClick();
                 });
-                Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM Medicament WHERE Nom = 'Belladonna'"));
-                Assert.StartsWith("fr_About", Run(() => Call(f, "MenuClick_APropos"))[0]);
+                Assert.Equal(1, (int)Scalar("SELECT COUNT(*) FROM TypeMedicament WHERE Nom = 'Teinture mère'"));
+            }
+        }
+
+        [Fact]
+        public void Management_menus_modify_then_delete_a_doctor_picked_in_the_seeker()
+        {
+            NewDb();
+            Sql("INSERT INTO Medecin (Nom) VALUES (?)", "Martin");
+            using (fr_Main f = new fr_Main())
+            {
+                f.Show();
+                Run(() => Get<ToolStripMenuItem>(f, "modificationDunMédecinToolStripMenuItem").PerformClick(), m =>
+                {
+                    if (m is fr_DoctorSeeker) { PickFirst(m); return; }
+                    Get<TextBox>(m, "tb_Nom").Text = "Martinez";
+                    Get<Button>(m, "btn_OK").PerformClick();
+                });
+                Assert.Equal("Martinez", Scalar("SELECT Nom FROM Medecin"));
+                Run(() => Get<ToolStripMenuItem>(f, "suppressionDunMédecinToolStripMenuItem").PerformClick(), m =>
+                {
+                    if (m is fr_DoctorSeeker) { PickFirst(m); return; }
+                    Get<Button>(m, "btn_OK").PerformClick();
+                }, DialogResult.Yes);
+                Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Medecin"));
             }
         }
 

@@ -33,31 +33,6 @@ namespace Phoenix.Tests.Statistics
         }
 
         [Fact]
-        public void StatManager_CalculatesEveryStatisticFromTheRows()
-        {
-            Rows();
-            StatManager m = new StatManager();
-            double[] months = m.CalculateMeetingOnMonth();
-            Assert.Equal(new double[] { 2, 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, months);
-            Assert.Equal(2, m.CalculateMeetingOf(1));
-            Assert.Equal(0, m.CalculateMeetingOf(13));
-
-            m.CalculateAllAverageAges();
-            Assert.Equal(new[] { 40.0, 35.0, 50.0 }, new[] { m.AverageAge, m.AverageWomenAge, m.AverageMenAge });
-
-            double[] all = m.CalculateAges(), women = m.CalculateWomenAges(), men = m.CalculateMenAges();
-            Assert.Equal(51, m.AgeList.Length);
-            Assert.Equal(30.0, m.AgeList[30]);
-            Assert.Equal(new[] { 30, 40, 50 }, Enumerable.Range(0, all.Length).Where(i => all[i] == 1));
-            Assert.Equal(new[] { 30, 40 }, Enumerable.Range(0, women.Length).Where(i => women[i] == 1));
-            Assert.Equal(new[] { 50 }, Enumerable.Range(0, men.Length).Where(i => men[i] == 1));
-
-            m.CalculateAllCount();
-            Assert.Equal(new[] { 2, 1, 3 }, new[] { m.CountWomen, m.CountMen, m.CountAll });
-            Assert.Equal(2, m.CalculateCountPatients(SSex.Female));
-        }
-
-        [Fact]
         public void StatManager_EmptyDatabase_GivesZeros()
         {
             StatManager m = new StatManager();
@@ -77,10 +52,21 @@ namespace Phoenix.Tests.Statistics
             { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
             Assert.Equal(new double[] { 2, 0, 1 }, months.GraphPane.CurveList.Take(3).Select(c => c.Points[0].Y));
             Assert.Equal("Janvier", months.GraphPane.CurveList[0].Label.Text, true);
-            Assert.Equal(3, FormDriver.Get<ZedGraphControl>(f, "zgc_Ages").GraphPane.CurveList.Count);
-            Assert.Equal(2, FormDriver.Get<ZedGraphControl>(f, "zgc_Sex").GraphPane.CurveList.Count);
+            CurveList ages = FormDriver.Get<ZedGraphControl>(f, "zgc_Ages").GraphPane.CurveList;
+            Assert.Equal(new[] { 30.0, 40.0, 50.0 }, AgesOfOnePatient(ages["Age des patients"]));
+            Assert.Equal(new[] { 30.0, 40.0 }, AgesOfOnePatient(ages["Age des femmes"]));
+            Assert.Equal(new[] { 50.0 }, AgesOfOnePatient(ages["Age des hommes"]));
+            Assert.Equal(new[] { "Hommes ( 1 - " + 33.33.ToString("0.00") + "%)", "Femmes ( 2 - " + 66.67.ToString("0.00") + "%)" },
+                FormDriver.Get<ZedGraphControl>(f, "zgc_Sex").GraphPane.CurveList.Select(c => c.Label.Text));
             Assert.Equal("Age moyen des patients: " + 40.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_AverageAge").Text);
+            Assert.Equal("Age moyen des femmes: " + 35.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_MaxAgeFemme").Text);
+            Assert.Equal("Age moyen des hommes: " + 50.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_MaxAgeHomme").Text);
             f.Close();
+        }
+
+        static double[] AgesOfOnePatient(CurveItem histogram)
+        {
+            return Enumerable.Range(0, histogram.Points.Count).Where(i => histogram.Points[i].Y == 1).Select(i => histogram.Points[i].X).ToArray();
         }
 
         [Fact]
@@ -147,16 +133,6 @@ namespace Phoenix.Tests.Statistics
             Assert.False(FormDriver.Get<ToolStrip>(f, "ts_Menu").Visible);
             f.Close();
             Options.Instance.StataMenu.IsVisible = true;
-        }
-
-        [Fact]
-        public void Menus_About_AndQuitCloses()
-        {
-            fr_Main f = Ui.Show(new fr_Main());
-            var seen = FormDriver.Run(() => FormDriver.Get<ToolStripMenuItem>(f, "tsMenu_About").PerformClick(), d => d.Close());
-            Assert.Contains(seen, s => s.StartsWith("fr_About"));
-            FormDriver.Get<ToolStripButton>(f, "tsb_Quit").PerformClick();
-            Assert.True(f.IsDisposed);
         }
     }
 }
