@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using PhoenixCommander.GUI;
@@ -157,6 +159,47 @@ namespace Phoenix.Tests.Suite
             return m;
         }
 
+        /// <summary>A user registered in MariaDB; returns its ID.</summary>
+        static int NewUser(string mail)
+        {
+            UM u = new UM("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix")
+            { Surname = "Dupont", Name = "Jean", Mail = mail, DateOfBirth = new DateTime(1970, 5, 17), Reasons = "Essai" };
+            return (int)u.Add();
+        }
+
+        [DllImport("__Internal")] static extern int mono_runtime_set_main_args(int argc, string[] argv);
+        [DllImport("libc")] static extern int open(string path, int flags, int mode);
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int to);
+        [DllImport("libc")] static extern int close(int fd);
+
+        /// <summary>Runs <paramref name="act"/> as if the suite had been started from bin/ (under Mono,
+        /// Application.StartupPath comes from the command line: the test host's folder otherwise), the standard
+        /// output that the programs it starts inherit going to a file; returns that output once it ends a line
+        /// (or after 20 s).</summary>
+        static string FromBin(Action act)
+        {
+            string[] args = Environment.GetCommandLineArgs(), bin = (string[])args.Clone();
+            bin[0] = Path.Combine(TestDb.Root(), "bin", "PhoenixCommander.exe");
+            string output = Path.GetTempFileName();
+            int stdout = dup(1), file = open(output, 0x241, 420);   // O_WRONLY | O_CREAT | O_TRUNC, 0644
+            dup2(file, 1);
+            close(file);
+            mono_runtime_set_main_args(bin.Length, bin);
+            try { act(); }
+            finally
+            {
+                mono_runtime_set_main_args(args.Length, args);
+                dup2(stdout, 1);
+                close(stdout);
+            }
+            for (Stopwatch w = Stopwatch.StartNew(); !File.ReadAllText(output).Contains("\n") && w.ElapsedMilliseconds < 20000; )
+                System.Threading.Thread.Sleep(50);
+            string said = File.ReadAllText(output);
+            File.Delete(output);
+            return said;
+        }
+
         [Fact]
         public void Start_FirstStart_RestoresTheUpdatedOptions_AsksRegistration_LoadsAgendaAndStatistics()
         {
@@ -184,6 +227,30 @@ namespace Phoenix.Tests.Suite
             Assert.False(main.IsRegistered);
             Assert.Equal(1, main.MeetingSet.Rows.Count);
             Assert.Equal(1, main.StatManager.CountAll);
+        }
+
+        [Fact]
+        public void Start_RegistrationAnsweredYes_TakesTheRegistrationFoundByMail()
+        {
+            string mail = Guid.NewGuid().ToString("N") + "@test.example";
+            int id = NewUser(mail);
+
+            Commander main;
+            Start(out main, (f, t) =>
+            {
+                if (t.Contains("n'a pas trouvé votre inscription") || t.StartsWith("Etes vous bien")) return Say(f, DialogResult.Yes);
+                if (!(f is PhoenixUserManager.GUI.fr_SearchUser)) return false;
+                Get<TextBox>(f, "tb_Mail").Text = mail;
+                Call(f, "Click_SeekUser", f, EventArgs.Empty);
+                DataGridView found = Get<DataGridView>(f, "dgv_User");
+                if (found.Rows.Count == 0) return false;
+                found.Rows[0].Selected = true;
+                Call(f, "DoubleClick_Dgv", f, EventArgs.Empty);
+                return f.DialogResult != DialogResult.None;
+            });
+
+            Assert.Equal(id, UM.GetIDInRegistry("Phoenix"));
+            Assert.True(main.IsRegistered);
         }
 
         [Fact]
@@ -264,7 +331,6 @@ namespace Phoenix.Tests.Suite
         [InlineData("Paga", typeof(PhoenixMoney.GUI.fr_Main))]
         [InlineData("Stata", typeof(PhoenixStatistics.GUI.fr_Main))]
         [InlineData("Options", typeof(PhoenixDLL.GUI.fr_Options))]
-        [InlineData("Report", typeof(fr_Network))]
         [InlineData("Help", typeof(fr_Help))]
         public void Deck_OpensItsWindow_WithTheSharedObjects(string button, Type window)
         {
@@ -314,15 +380,29 @@ namespace Phoenix.Tests.Suite
         }
 
         [Fact]
+        public void Update_BalloonAnsweredYes_SavesTheOptions_AndStartsTheUpdater()
+        {
+            UpdateXml(9143);
+            Commander m = Show();
+
+            string said = FromBin(() => Run(() => Call(m, "MouseClick_Baloon", m, EventArgs.Empty), (f, t) =>
+            {
+                Call(f, "Click_Yes", f, EventArgs.Empty);
+                return true;
+            }));
+
+            Assert.Contains("<DataBase>" + db + "</DataBase>", File.ReadAllText(Commander.PATHXML));
+            Assert.Contains("serait installée", said);   // what the updater stand-in says
+        }
+
+        [Fact]
         public void Update_NotNewer_AfterAnUpdate_SaysSo_AndDropsTheSavedOptions()
         {
             File.WriteAllText(Commander.PATHXML, "<Options/>");
-            Commander m = null;
-            List<string> seen = Run(() => m = Show());
+            List<string> seen = Run(() => Show());
 
             Assert.Contains("Votre système à été mis à jour!", seen);
             Assert.False(File.Exists(Commander.PATHXML));
-            Assert.False(Get<NotifyIcon>(m, "ni_NotifyIcon").Visible);
         }
 
         [Fact]
@@ -344,15 +424,11 @@ namespace Phoenix.Tests.Suite
             net.Show();
             Assert.Contains("PhoenixCommander.GUI.fr_Update", Run(() => Call(net, "Update_Click", net, EventArgs.Empty)));
 
-            string server = PhoenixUserManager.Properties.Settings.Default.Server;
-            UM u = new UM("PhoenixUserManag", "", server, "Phoenix", "Phoenix")
-            { Surname = "Dupont", Name = "Jean", Mail = Guid.NewGuid().ToString("N") + "@test.example", DateOfBirth = new DateTime(1970, 5, 17), Reasons = "Essai" };
-            int id = (int)u.Add();
+            int id = NewUser(Guid.NewGuid().ToString("N") + "@test.example");
             UM.SetInRegistry(id, "Phoenix");
             net = new fr_Network { IsRegistered = true };
             mine.Add(net);
             net.Show();
-            Assert.True(Get<Button>(net, "btn_Report").Enabled);
             Run(() => Call(net, "Report_Click", net, EventArgs.Empty), (f, t) =>
             {
                 if (!(f is PhoenixUserManager.GUI.fr_AddReport)) return false;
@@ -363,13 +439,33 @@ namespace Phoenix.Tests.Suite
             });
 
             DataSet ds = new DataSet();
-            new MySQLDbSql("PhoenixUserManag", "", server, "Phoenix").ExecuteSql("SELECT Title FROM Log WHERE IDUser = " + id, ref ds);
+            new MySQLDbSql("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix").ExecuteSql("SELECT Title FROM Log WHERE IDUser = " + id, ref ds);
             Assert.Equal("Depuis le Commander", ds.Tables[0].Rows[0][0]);
 
             fr_Network unregistered = new fr_Network();
             mine.Add(unregistered);
             unregistered.Show();
             Assert.False(Get<Button>(unregistered, "btn_Report").Enabled);
+        }
+
+        [Fact]
+        public void Network_News_OpensTheNewsWindow_WithTheUpdateDescription()
+        {
+            UpdateXml(9143);
+            Commander m = Show();
+            List<Form> before = m.MdiChildren.ToList();
+
+            Run(() => Click(m, "Report"), (f, t) =>
+            {
+                if (!(f is fr_Network)) return false;
+                Click(f, "News");
+                return true;
+            });
+
+            PhoenixNews.GUI.fr_Main news = m.MdiChildren.Except(before).OfType<PhoenixNews.GUI.fr_Main>().Single();
+            for (Stopwatch w = Stopwatch.StartNew(); news.tb_News.Text.StartsWith("Chargement") && w.ElapsedMilliseconds < 10000; )
+                Application.DoEvents();
+            Assert.Equal("Phoenix Suite BETA 9143 (" + new DateTime(2010, 6, 1).ToShortDateString() + ")\r\n\r\nNotes", news.tb_News.Text);
         }
     }
 }

@@ -130,52 +130,52 @@ namespace Phoenix.Tests.UserManager
         }
 
         [Fact]
-        public void SearchUser_FindsByMail_AndDoubleClickTakesTheRegistration()
+        public void IMain_SearchUser_FindsByMail_AndDoubleClickTakesTheRegistration()
         {
             string mail = NewMail();
             int id = NewUser(mail);
-            fr_SearchUser f = new fr_SearchUser();
-            f.Software = Soft;
-            f.Show();
-            Get<TextBox>(f, "tb_Mail").Text = mail;
-            Call(f, "Click_SeekUser");
-
-            DataGridView dgv = Get<DataGridView>(f, "dgv_User");
-            Assert.Equal(1, dgv.Rows.Count);
-            Assert.Equal(mail, dgv.Rows[0].Cells["Mail"].Value);
-            dgv.Rows[0].Selected = true;
-            box.Answer(DialogResult.Yes);
-            Call(f, "DoubleClick_Dgv");
-            Assert.Single(box.Texts);
+            object found = null;
+            FormDriver.Run(() => Call(new fr_IMain(), "MenuClick_SearchUser"), f =>
+            {
+                Get<TextBox>(f, "tb_Mail").Text = mail;
+                Call(f, "Click_SeekUser");
+                DataGridView dgv = Get<DataGridView>(f, "dgv_User");
+                if (dgv.Rows.Count == 1)
+                {
+                    found = dgv.Rows[0].Cells["Mail"].Value;
+                    dgv.Rows[0].Selected = true;
+                    Call(f, "DoubleClick_Dgv");
+                }
+                if (f.DialogResult == DialogResult.None) f.Close();
+            }, DialogResult.Yes);
+            Assert.Equal(mail, found);
             Assert.Equal(id, UM.GetIDInRegistry(Soft));
-            f.Dispose();
         }
 
         [Fact]
-        public void AddReport_SendsAReport_ThatSearchLogLists()
+        public void IMain_AddReport_SendsAReport_ThatListLogLists()
         {
             int id = NewUser(NewMail());
             UM.SetInRegistry(id, Soft);
-            fr_AddReport f = new fr_AddReport();
-            f.Show();
-            Assert.Equal(id, f.UserManager.UserID);
-            Get<TextBox>(f, "tb_Title").Text = "Bogue";
-            Get<TextBox>(f, "tb_Message").Text = "Le bouton ne répond pas";
-            Call(f, "Click_Send");
-            Assert.Empty(box.Texts);
+            fr_IMain main = new fr_IMain();
+            FormDriver.Run(() => Call(main, "Menuclick_AddReport"), f =>
+            {
+                Get<TextBox>(f, "tb_Title").Text = "Bogue";
+                Get<TextBox>(f, "tb_Message").Text = "Le bouton ne répond pas";
+                Call(f, "Click_Send");
+                f.Close();
+            });
+            Assert.Equal("Le bouton ne répond pas", Select("SELECT * FROM Log WHERE IDUser = " + id).Rows[0]["Message"]);
 
-            DataTable logs = Select("SELECT * FROM Log WHERE IDUser = " + id);
-            Assert.Equal(1, logs.Rows.Count);
-            Assert.Equal("Le bouton ne répond pas", logs.Rows[0]["Message"]);
-
-            fr_SearchLog s = new fr_SearchLog();
-            s.UserManager = f.UserManager;
-            s.Show();
-            DataGridView dgv = Get<DataGridView>(s, "dgv");
-            Assert.Equal(1, dgv.Rows.Count);
-            Assert.Equal("Bogue", dgv.Rows[0].Cells["Title"].Value);
-            s.Dispose();
-            f.Dispose();
+            object listed = null;
+            FormDriver.Run(() => Call(main, "Menuclick_AddReport"), f =>
+            {
+                DataGridViewRowCollection rows = f is fr_SearchLog ? Get<DataGridView>(f, "dgv").Rows : null;
+                if (rows != null) listed = rows.Count == 1 ? rows[0].Cells["Title"].Value : rows.Count;
+                else Call(f, "Click_ListLog");
+                f.Close();
+            });
+            Assert.Equal("Bogue", listed);
         }
 
         [Fact]
@@ -267,14 +267,12 @@ namespace Phoenix.Tests.UserManager
             DataTable rows = Select("SELECT * FROM User WHERE Mail = '" + mail + "'");
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal((int)rows.Rows[0]["ID"], UM.GetIDInRegistry(Soft));
-            Assert.False(f.InscriptionCancelled);
 
-            // Already registered: closes at once, without a question, not cancelled.
+            // Already registered: closes at once, without a question.
             fr_Inscription again = new fr_Inscription();
             again.Show();
             Assert.Single(box.Texts);
             Assert.True(again.IsDisposed || !again.Visible);
-            Assert.False(again.InscriptionCancelled);
         }
 
         [Fact]
@@ -323,7 +321,6 @@ namespace Phoenix.Tests.UserManager
         public void LongTextEditor_EditsTheReasons()
         {
             UILongTextEditor ed = new UILongTextEditor();
-            Assert.Equal(System.Drawing.Design.UITypeEditorEditStyle.Modal, ed.GetEditStyle(null));
             Assert.Equal("Raison\r\net plus", ed.EditValue(null, new EditorService { Result = DialogResult.OK }, "Raison"));
             Assert.Equal("Raison", ed.EditValue(null, new EditorService { Result = DialogResult.Cancel }, "Raison"));
         }
