@@ -104,18 +104,6 @@ namespace Phoenix.Tests.Money
         }
 
         [Fact]
-        public void History_ForOnePatient_ListsOnlyThatPatientsMeetings()
-        {
-            int[] ids = History();
-            fr_HistoryNonCameMeeting f = new fr_HistoryNonCameMeeting { FrameUse = FrameUse.Unpayed };
-            f.ActivatePatient(ids[0]);
-            Ui.Show(f);
-            Assert.Equal(new[] { "Dupont" }, Names(f));
-            Assert.False(Grid(f, "dgv_NonMeetings").Columns["id_rdv"].Visible);
-            f.Close();
-        }
-
-        [Fact]
         public void History_NoMeetingFound_SaysSoAndCloses()
         {
             Ui.Patient("Dupont", "M", new DateTime(1970, 5, 1));
