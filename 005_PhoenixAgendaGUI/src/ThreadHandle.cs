@@ -1,8 +1,9 @@
 /*
  * Patient search that fr_AddMeeting runs on its "Data Base Thread": by id when an existing meeting
  * is opened, by the beginning of the name and first name while the user types. The rows go to the
- * form's grid through Invoke once its window exists, which also stops the marquee and writes the count. The form aborts
- * the thread on every keystroke and on close, so an abort ends the search silently.
+ * form's grid through Invoke once its window exists, which also stops the marquee and writes the
+ * count. The form aborts the thread on every keystroke and on close, so an abort ends the search
+ * silently.
  */
 using System;
 using System.Data;

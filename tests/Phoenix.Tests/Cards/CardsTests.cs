@@ -52,15 +52,6 @@ namespace Phoenix.Tests.Cards
 
         T C<T>(string name) { return Ui.Get<T>(m, name); }
 
-        static byte[] Jpeg()
-        {
-            using (MemoryStream s = new MemoryStream())
-            {
-                new Bitmap(20, 10).Save(s, System.Drawing.Imaging.ImageFormat.Jpeg);
-                return s.ToArray();
-            }
-        }
-
         /// <summary>The open patient's thumbnails once the picture thread has loaded them, on the pictures' tab.</summary>
         ListView Thumbs()
         {
@@ -150,7 +141,7 @@ namespace Phoenix.Tests.Cards
 
             // the patient goes with his meetings, photos and prescriptions
             Meeting(id, DateTime.Today.AddDays(-3));
-            Db.Insert("INSERT INTO Photo (id_patient, BinPic, thumb) VALUES (?, ?, ?)", id, Jpeg(), Jpeg());
+            Db.Insert("INSERT INTO Photo (id_patient, BinPic, thumb) VALUES (?, ?, ?)", id, FormDriver.Jpeg(20, 10), FormDriver.Jpeg(20, 10));
             Db.Insert("INSERT INTO Prescription (id_Patient, id_medicament, Date_P) VALUES (?, ?, ?)", id, Db.Insert("INSERT INTO Medicament (Nom) VALUES ('Arnica')"), DateTime.Today);
             Ui.Run(() => Ui.Click(m, "tsMenu_Supprimer"), Ui.Say(DialogResult.Yes));
             Assert.Equal("Session fermée", C<ToolStripStatusLabel>("tssl_Name").Text);
@@ -454,7 +445,7 @@ namespace Phoenix.Tests.Cards
         public void Photo_RemarkIsChanged_AndPhotoDeleted()
         {
             int id = Patient("Dupont");
-            int photo = Db.Insert("INSERT INTO Photo (id_patient, BinPic, thumb, Remarques) VALUES (?, ?, ?, 'Dos')", id, Jpeg(), Jpeg());
+            int photo = Db.Insert("INSERT INTO Photo (id_patient, BinPic, thumb, Remarques) VALUES (?, ?, ?, 'Dos')", id, FormDriver.Jpeg(20, 10), FormDriver.Jpeg(20, 10));
             Open("Dupont");
             ListView thumbs = Thumbs();
             thumbs.Items[0].Selected = true;

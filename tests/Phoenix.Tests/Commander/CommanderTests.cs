@@ -159,14 +159,6 @@ namespace Phoenix.Tests.Suite
             return m;
         }
 
-        /// <summary>A user registered in MariaDB; returns its ID.</summary>
-        static int NewUser(string mail)
-        {
-            UM u = new UM("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix")
-            { Surname = "Dupont", Name = "Jean", Mail = mail, DateOfBirth = new DateTime(1970, 5, 17), Reasons = "Essai" };
-            return (int)u.Add();
-        }
-
         [DllImport("__Internal")] static extern int mono_runtime_set_main_args(int argc, string[] argv);
         [DllImport("libc")] static extern int open(string path, int flags, int mode);
         [DllImport("libc")] static extern int dup(int fd);
@@ -233,7 +225,7 @@ namespace Phoenix.Tests.Suite
         public void Start_RegistrationAnsweredYes_TakesTheRegistrationFoundByMail()
         {
             string mail = Guid.NewGuid().ToString("N") + "@test.example";
-            int id = NewUser(mail);
+            int id = UserManager.UserManagerTests.NewUser(mail);
 
             Commander main;
             Start(out main, (f, t) =>
@@ -424,7 +416,7 @@ namespace Phoenix.Tests.Suite
             net.Show();
             Assert.Contains("PhoenixCommander.GUI.fr_Update", Run(() => Call(net, "Update_Click", net, EventArgs.Empty)));
 
-            int id = NewUser(Guid.NewGuid().ToString("N") + "@test.example");
+            int id = UserManager.UserManagerTests.NewUser(Guid.NewGuid().ToString("N") + "@test.example");
             UM.SetInRegistry(id, "Phoenix");
             net = new fr_Network { IsRegistered = true };
             mine.Add(net);

@@ -27,6 +27,17 @@ namespace Phoenix.Tests
             }
         }
 
+        /// <summary>A blank picture of w x h pixels as JPEG bytes, for the Photo table.</summary>
+        public static byte[] Jpeg(int w, int h)
+        {
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(w, h))
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                b.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                return ms.ToArray();
+            }
+        }
+
         public static object Scalar(string sql) { return new OleDbSql(Options.Instance.Path).ExecuteScalar(sql); }
 
         public static T Get<T>(object o, string field)

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -16,16 +15,6 @@ namespace Phoenix.Tests.Pics
     [Collection("Options.Instance")]
     public class PotoTests
     {
-        static byte[] Jpeg(int w, int h)
-        {
-            using (Bitmap b = new Bitmap(w, h))
-            using (MemoryStream ms = new MemoryStream())
-            {
-                b.Save(ms, ImageFormat.Jpeg);
-                return ms.ToArray();
-            }
-        }
-
         /// <summary>Shows Poto (or takes the one shown) with the patient Dupont selected and its photos loaded.</summary>
         static fr_Main Open(int photos, fr_Main f = null)
         {

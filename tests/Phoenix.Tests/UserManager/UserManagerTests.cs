@@ -101,7 +101,7 @@ namespace Phoenix.Tests.UserManager
         static string NewMail() { return Guid.NewGuid().ToString("N").Substring(0, 12) + "@test.example"; }
 
         /// <summary>A user registered through the class itself; returns its ID.</summary>
-        static int NewUser(string mail)
+        internal static int NewUser(string mail)
         {
             UM u = new UM("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", Soft);
             Fill(u, mail);
