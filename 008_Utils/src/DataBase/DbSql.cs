@@ -58,7 +58,7 @@ namespace Utils.DataBase
 
 		public virtual int ExecuteNonQuery( string _SqlQuery , bool _IsManagedConnection  , ref object _LastID )
 		{
-			if ( _IsManagedConnection ) Open();	// LastID asks the connection that made the insert
+			if ( _IsManagedConnection && !Open() ) throw OpenError;	// LastID asks the connection that made the insert
 			int i = ExecuteNonQuery( _SqlQuery , false);
 			_LastID = LastID();
 			if ( _IsManagedConnection ) Close();
@@ -72,9 +72,7 @@ namespace Utils.DataBase
 		
 		public virtual int ExecuteNonQuery( ref object _LastID )
 		{
-			int i = ExecuteNonQuery();
-			_LastID = LastID();
-			return i;
+			return ExecuteNonQuery( SqlQuery , true , ref _LastID );
 		}
 
 		#endregion

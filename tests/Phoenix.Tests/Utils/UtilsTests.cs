@@ -88,6 +88,16 @@ namespace Phoenix.Tests.Utils
         }
 
         [Fact]
+        public void OleDbSql_InsertOfTheSetQuery_ReturnsTheNewId()
+        {
+            OleDbSql db = new OleDbSql(TestDb.Create());
+            object id = null;
+            db.SqlQuery = "INSERT INTO Medicament (Nom) VALUES ('Arnica')";
+            Assert.Equal(1, db.ExecuteNonQuery(ref id));
+            Assert.Equal("Arnica", db.ExecuteScalar("SELECT Nom FROM Medicament WHERE id_medicament = " + id));
+        }
+
+        [Fact]
         public void OptionContainer_SavesInTheProgramFolder_AndSerializerLoadsIt()
         {
             string file = Path.Combine(ApplicationPath.CommandPath, "Options.srz");
