@@ -77,7 +77,8 @@ namespace PhoenixPrescription.GUI
         int vId = (int)dgv_History.SelectedRows[0].Cells["id_Prescription"].Value;
         PrescriptionManager pm = PrescriptionManager.Create(vId);
         pm.Delete();
-        dgv_History.Rows.RemoveAt(dgv_History.SelectedRows[0].Index);
+        // Through the bound row: under Mono, Rows.RemoveAt on a bound grid leaves the table as it is.
+        ((DataRowView)dgv_History.SelectedRows[0].DataBoundItem).Delete();
         vDeleted = true;
       }
       catch (Exception exp)

@@ -234,10 +234,11 @@ namespace PhoenixCards.GUI
 			        }
 			        dgv_Selection.Rows.Add(newRow);
 			        // The dragged row is taken out of the results so it cannot be added twice
-			        // before the next search rebinds the grid.
+			        // before the next search rebinds the grid. It goes through its bound row, since under
+			        // Mono Rows.Remove on a bound grid leaves the table as it is.
 			        for (int x = 0; x < dgv_Prescriptions.SelectedRows.Count; x++)
 			        {
-				        dgv_Prescriptions.Rows.Remove(dgv_Prescriptions.SelectedRows[x]);
+				        ((DataRowView)dgv_Prescriptions.SelectedRows[x].DataBoundItem).Delete();
 			        }
 		        }
 		        SetDgv();

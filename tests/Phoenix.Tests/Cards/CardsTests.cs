@@ -330,7 +330,8 @@ namespace Phoenix.Tests.Cards
         {
             int id = Patient("Dupont");
             int drug = Db.Insert("INSERT INTO Medicament (Nom, Rmq) VALUES ('Arnica', '')");
-            Db.Insert("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, ?, ?, '3 granules')", id, drug, DateTime.Today);
+            foreach (string rmq in new[] { "3 granules", "1 ampoule" })
+                Db.Insert("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, ?, ?, ?)", id, drug, DateTime.Today, rmq);
             Open("Dupont");
             Assert.Equal("Arnica", C<DataGridView>("dgv_Prescription").Rows[0].Cells["Nom"].Value);
 
@@ -338,12 +339,12 @@ namespace Phoenix.Tests.Cards
             Ui.Run(() => Ui.Click(m, "tsb_ManagePresc"), f =>
             {
                 DataGridView found = Ui.Get<DataGridView>(f, "dgv_Prescriptions");
-                Assert.Equal(1, found.Rows.Count);
-                found.Rows[0].Selected = true;
+                Assert.Equal(2, found.Rows.Count);
+                found.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["p.Rmq"].Value == "3 granules").Selected = true;
                 DataObject data = new DataObject();
                 data.SetData(typeof(DataGridViewSelectedRowCollection), found.SelectedRows);
                 Ui.Fire(f, "Event_Selection_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-                Assert.Equal(0, found.Rows.Count);
+                Assert.Equal(new[] { "1 ampoule" }, found.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["p.Rmq"].Value));
                 Ui.Click(f, "btn_SendWord");
                 doc = Application.OpenForms.OfType<Microsoft.Office.Interop.Word.DocumentWindow>().Last().Document;
                 f.Close();
@@ -352,6 +353,7 @@ namespace Phoenix.Tests.Cards
             Assert.Equal("Jean Dupont", doc.FormFields.Item(ref patient).Result);
             Assert.Contains("Arnica", doc.Bookmarks.Item(ref presc).Range.Rtf);
             Assert.Contains("3 granules", doc.Bookmarks.Item(ref presc).Range.Rtf);
+            Assert.DoesNotContain("1 ampoule", doc.Bookmarks.Item(ref presc).Range.Rtf);
             foreach (Form w in Application.OpenForms.OfType<Microsoft.Office.Interop.Word.DocumentWindow>().ToArray()) w.Dispose();
         }
 

@@ -127,10 +127,12 @@ namespace Phoenix.Tests.Prescription
         public void History_lists_the_saved_query_and_a_delete_there_leaves_the_session()
         {
             int id = NewDb();
-            Sql("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, 1, ?, 'ancienne')", id, new System.DateTime(2020, 1, 2));
             using (fr_Main f = Prescribe("nouvelle"))
             {
+                // Listed after "nouvelle", so that the row deleted is not the grid's last.
+                Sql("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, 1, ?, 'ancienne')", id, new System.DateTime(2020, 1, 2));
                 int rows = -1;
+                string[] left = null;
                 Run(() => Call(f, "MenuClick_HistoriquePatient"), g =>
                 {
                     if (g is fr_PatientSeeker) { PickFirst(g); return; }
@@ -138,9 +140,11 @@ namespace Phoenix.Tests.Prescription
                     rows = dgv.Rows.Count;
                     dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["p.Rmq"].Value == "nouvelle").Selected = true;
                     Call(g, "MenuClick_Delete");
+                    left = dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["p.Rmq"].Value).ToArray();
                     g.Close();
                 }, DialogResult.Yes);
                 Assert.Equal(2, rows);
+                Assert.Equal(new[] { "ancienne" }, left);
                 Assert.Equal("ancienne", Scalar("SELECT Rmq FROM Prescription"));
                 Assert.Null(Get<DataGridView>(f, "dgv_Prescription").DataSource);
                 Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
