@@ -266,6 +266,7 @@ namespace PhoenixPrescription.GUI
             this.tsMenu_ModifyDrug.Name = "tsMenu_ModifyDrug";
             this.tsMenu_ModifyDrug.Size = new System.Drawing.Size(267, 22);
             this.tsMenu_ModifyDrug.Text = "&Modification d\'un médicament...";
+            this.tsMenu_ModifyDrug.Click += new System.EventHandler(this.MenuClick_ModDrug);
             // 
             // tsMenu_DelDrug
             // 

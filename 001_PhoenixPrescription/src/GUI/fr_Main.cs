@@ -287,7 +287,7 @@ namespace PhoenixPrescription.GUI
                 {
                     this.dgv_Prescription.DataSource = null;
                 }
-                int cpt = CountPrescriptions(frPSeeker.SelectedItem);
+                int cpt = vPatientManager == null ? 0 : CountPrescriptions(vPatientManager);
                 lbl_Prescriptions.Text = "Total des prescriptions: " + cpt;
             }
         }

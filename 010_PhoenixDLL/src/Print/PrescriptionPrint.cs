@@ -84,7 +84,8 @@ namespace PhoenixDLL.Print
         {
             float height = Measure(g, text, font, area);
             if (height > 0)
-                g.DrawString(text, font, Brushes.Black, new RectangleF(area.Left, y, area.Width, height));
+                using (StringFormat format = new StringFormat(StringFormatFlags.NoClip))
+                    g.DrawString(text, font, Brushes.Black, new RectangleF(area.Left, y, area.Width, height), format);
             return height;
         }
 

@@ -1,4 +1,8 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PhoenixDLL.Class;
 using PhoenixDLL.GUI.Seekers;
@@ -54,6 +58,24 @@ namespace Phoenix.Tests.Prescription
                 Assert.True(pages > 0);
                 Run(() => Call(f, "MenuClick_SetupPrinter"), g => g.DialogResult = DialogResult.OK);
                 Assert.Equal(new System.Drawing.Printing.PrinterSettings().PrinterName, Options.Instance.PrinterSettingsPrescritions.PrinterName);
+
+                // Printed on the PDF printer (files in ~/PDF), the page holds what the preview shows.
+                string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+                Directory.CreateDirectory(dir);
+                string[] before = Directory.GetFiles(dir);
+                System.Drawing.Printing.PrintDocument doc = Get<PhoenixDLL.Print.PrescriptionPrint>(f, "vPrescriptionPrint").Document;
+                doc.PrintController = new System.Drawing.Printing.StandardPrintController();   // Mono's preview leaves its own
+                doc.Print();
+                string text = "";
+                for (int i = 0; i < 100 && !text.Contains("3 granules"); i++)
+                {
+                    Thread.Sleep(300);
+                    foreach (string pdf in Directory.GetFiles(dir).Except(before))
+                        using (Process gs = Process.Start(new ProcessStartInfo("gs", "-q -sDEVICE=txtwrite -o - \"" + pdf + "\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                            text += gs.StandardOutput.ReadToEnd();
+                }
+                Assert.Contains("Arnica :", text);
+                Assert.Contains("3 granules", text);
             }
         }
 
@@ -100,13 +122,20 @@ namespace Phoenix.Tests.Prescription
         }
 
         [Fact]
-        public void Management_menus_modify_then_delete_a_doctor_picked_in_the_seeker()
+        public void Management_menus_modify_a_drug_and_modify_then_delete_a_doctor_picked_in_the_seeker()
         {
             NewDb();
             Sql("INSERT INTO Medecin (Nom) VALUES (?)", "Martin");
             using (fr_Main f = new fr_Main())
             {
                 f.Show();
+                Run(() => Get<ToolStripMenuItem>(f, "tsMenu_ModifyDrug").PerformClick(), m =>
+                {
+                    if (m is fr_DrugsSeeker) { PickFirst(m); return; }
+                    Get<TextBox>(m, "tb_Nom").Text = "Arnica montana";
+                    Get<Button>(m, "btn_OK").PerformClick();
+                });
+                Assert.Equal("Arnica montana", Scalar("SELECT Nom FROM Medicament"));
                 Run(() => Get<ToolStripMenuItem>(f, "modificationDunMédecinToolStripMenuItem").PerformClick(), m =>
                 {
                     if (m is fr_DoctorSeeker) { PickFirst(m); return; }
@@ -147,6 +176,21 @@ namespace Phoenix.Tests.Prescription
                 Assert.Equal(new[] { "ancienne" }, left);
                 Assert.Equal("ancienne", Scalar("SELECT Rmq FROM Prescription"));
                 Assert.Null(Get<DataGridView>(f, "dgv_Prescription").DataSource);
+                Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
+
+                // A delete in another patient's history (Aubert comes first in the seeker) leaves Dupont's count.
+                Sql("INSERT INTO Patient (Nom, Prenom, Sexe, DateNaissance) VALUES (?, ?, ?, ?)", "Aubert", "Anne", "F", new System.DateTime(1980, 1, 1));
+                int other = (int)Scalar("SELECT MAX(id_Patient) FROM Patient");
+                foreach (string rmq in new[] { "a", "b", "c" })
+                    Sql("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, 1, ?, ?)", other, new System.DateTime(2020, 1, 2), rmq);
+                Run(() => Call(f, "MenuClick_HistoriquePatient"), g =>
+                {
+                    if (g is fr_PatientSeeker) { PickFirst(g); return; }
+                    Get<DataGridView>(g, "dgv_History").Rows[0].Selected = true;
+                    Call(g, "MenuClick_Delete");
+                    g.Close();
+                }, DialogResult.Yes);
+                Assert.Equal(2, (int)Scalar("SELECT COUNT(*) FROM Prescription WHERE id_Patient = " + other));
                 Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
             }
         }
