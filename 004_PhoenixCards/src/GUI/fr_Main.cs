@@ -526,7 +526,10 @@ namespace PhoenixCards.GUI
 			if (this.vPatientManager.Empty)
 				return;
 			
-			Process.Start("mailto:"+this.vPatientManager.Mail);
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", "mailto:"+this.vPatientManager.Mail);
+			else
+				Process.Start("mailto:"+this.vPatientManager.Mail);
 		}
 		#region Thumbs External Events
 

@@ -177,11 +177,11 @@ namespace Phoenix.Tests.Cards
         public void Mail_HandsThePatientsAddressToTheSystem()
         {
             Patient("Dupont");
-            // the system is handed "mailto:jean@exemple.fr": a program of that name on the PATH notes that it was started
+            // the desktop's mail program is reached through xdg-open: a stand-in of that name on the PATH writes what it got
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), started = Path.Combine(dir, "started");
-            string program = Path.Combine(dir, "mailto:jean@exemple.fr");
+            string program = Path.Combine(dir, "xdg-open");
             Directory.CreateDirectory(dir);
-            File.WriteAllText(program, "#!/bin/sh\ntouch '" + started + "'\n");
+            File.WriteAllText(program, "#!/bin/sh\necho \"$1\" > '" + started + ".tmp' && mv '" + started + ".tmp' '" + started + "'\n");
             System.Diagnostics.Process.Start("chmod", "+x '" + program + "'").WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
             Open("Dupont");
@@ -190,7 +190,7 @@ namespace Phoenix.Tests.Cards
             try { Ui.Click(m, "tsb_SendMail"); }
             finally { Environment.SetEnvironmentVariable("PATH", path); }
             for (int i = 0; i < 100 && !File.Exists(started); i++) System.Threading.Thread.Sleep(50);
-            Assert.True(File.Exists(started));
+            Assert.Equal("mailto:jean@exemple.fr\n", File.ReadAllText(started));
         }
 
         [Fact]
