@@ -165,6 +165,7 @@ namespace PhoenixPrescription.GUI
             this.vPrescriptionList.Add(this.vPrescriptionManager);
             this.dgv_Prescription.DataSource = null;
             this.dgv_Prescription.Rows.Clear();
+            ((CurrencyManager)this.dgv_Prescription.BindingContext[this.vPrescriptionList]).Refresh();
             this.dgv_Prescription.DataSource = this.vPrescriptionList;
             for (int i = 0; i < this.dgv_Prescription.Columns.Count; i++)
             {
@@ -231,6 +232,7 @@ namespace PhoenixPrescription.GUI
                 this.dgv_Prescription.DataSource = null;
                 this.vPrescriptionList[index].Delete();
                 this.vPrescriptionList.RemoveAt(index);
+                ((CurrencyManager)this.dgv_Prescription.BindingContext[this.vPrescriptionList]).Refresh();
                 this.dgv_Prescription.DataSource = this.vPrescriptionList;
                 for (int i = 0; i < this.dgv_Prescription.Columns.Count; i++)
                 {
@@ -273,6 +275,7 @@ namespace PhoenixPrescription.GUI
                 if (this.vPrescriptionList.Count > 0)
                 {
                     this.dgv_Prescription.DataSource = null;
+                    ((CurrencyManager)this.dgv_Prescription.BindingContext[this.vPrescriptionList]).Refresh();
                     this.dgv_Prescription.DataSource = this.vPrescriptionList;
                     for (int i = 0; i < this.dgv_Prescription.Columns.Count; i++)
                     {

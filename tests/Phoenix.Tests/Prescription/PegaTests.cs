@@ -23,11 +23,35 @@ namespace Phoenix.Tests.Prescription
             fr_Main f = new fr_Main();
             f.Show();
             Run(() => Call(f, "MenuClick_SelectPatient"), PickFirst);
+            Accept(f, remark);
+            return f;
+        }
+
+        /// <summary>Chooses Arnica and accepts it with the given remark.</summary>
+        static void Accept(fr_Main f, string remark)
+        {
             Run(() => Call(f, "MenuClick_SelectDrug"), PickFirst);
             Assert.True(Get<Button>(f, "btn_Accepter").Enabled);
             Get<TextBox>(f, "tb_Remarks").Text = remark;
             Get<Button>(f, "btn_Accepter").PerformClick();
-            return f;
+        }
+
+        /// <summary>The remarks a grid shows, in order.</summary>
+        static string[] Remarks(DataGridView dgv, string column = "Remark")
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[column].Value).ToArray();
+        }
+
+        /// <summary>Opens the history of the seeker's first patient and deletes its first row.</summary>
+        static void DeleteFirstInHistory(fr_Main f)
+        {
+            Run(() => Call(f, "MenuClick_HistoriquePatient"), g =>
+            {
+                if (g is fr_PatientSeeker) { PickFirst(g); return; }
+                Get<DataGridView>(g, "dgv_History").Rows[0].Selected = true;
+                Call(g, "MenuClick_Delete");
+                g.Close();
+            }, DialogResult.Yes);
         }
 
         [Fact]
@@ -99,9 +123,20 @@ namespace Phoenix.Tests.Prescription
                 });
                 Assert.Equal("5 granules", Scalar("SELECT Rmq FROM Prescription"));
 
+                // The last row current, then the patient chosen again and one added: the grid's position was past the list's end.
+                Accept(f, "2 gouttes");
+                dgv.CurrentCell = dgv.Rows[1].Cells["Remark"];
+                Run(() => Call(f, "MenuClick_SelectPatient"), PickFirst);
+                Accept(f, "1 ampoule");
+                Assert.Equal(new[] { "1 ampoule" }, Remarks(dgv));
+
+                // The same for a delete of the last row.
+                Accept(f, "4 gouttes");
+                dgv.CurrentCell = dgv.Rows[1].Cells["Remark"];
                 Run(() => Call(f, "MenuClick_SuppressionPrescription"), null, DialogResult.Yes);
-                Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Prescription"));
-                Assert.Equal("Total des prescriptions: 0", Get<Label>(f, "lbl_Prescriptions").Text);
+                Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Prescription WHERE Rmq = '4 gouttes'"));
+                Assert.Equal(new[] { "1 ampoule" }, Remarks(dgv));
+                Assert.Equal("Total des prescriptions: 3", Get<Label>(f, "lbl_Prescriptions").Text);
             }
         }
 
@@ -158,6 +193,10 @@ namespace Phoenix.Tests.Prescription
             int id = NewDb();
             using (fr_Main f = Prescribe("nouvelle"))
             {
+                // "seconde" current in the session: the delete of "nouvelle" leaves the grid's position past the end.
+                Accept(f, "seconde");
+                DataGridView session = Get<DataGridView>(f, "dgv_Prescription");
+                session.CurrentCell = session.Rows[1].Cells["Remark"];
                 // Listed after "nouvelle", so that the row deleted is not the grid's last.
                 Sql("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, 1, ?, 'ancienne')", id, new System.DateTime(2020, 1, 2));
                 int rows = -1;
@@ -169,13 +208,19 @@ namespace Phoenix.Tests.Prescription
                     rows = dgv.Rows.Count;
                     dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["p.Rmq"].Value == "nouvelle").Selected = true;
                     Call(g, "MenuClick_Delete");
-                    left = dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["p.Rmq"].Value).ToArray();
+                    left = Remarks(dgv, "p.Rmq");
                     g.Close();
                 }, DialogResult.Yes);
-                Assert.Equal(2, rows);
-                Assert.Equal(new[] { "ancienne" }, left);
+                Assert.Equal(3, rows);
+                Assert.Equal(new[] { "seconde", "ancienne" }, left);
+                Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Prescription WHERE Rmq = 'nouvelle'"));
+                Assert.Equal(new[] { "seconde" }, Remarks(session));
+                Assert.Equal("Total des prescriptions: 2", Get<Label>(f, "lbl_Prescriptions").Text);
+
+                // Deleting the session's last one there ("seconde", now the history's first) empties the grid.
+                DeleteFirstInHistory(f);
                 Assert.Equal("ancienne", Scalar("SELECT Rmq FROM Prescription"));
-                Assert.Null(Get<DataGridView>(f, "dgv_Prescription").DataSource);
+                Assert.Null(session.DataSource);
                 Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
 
                 // A delete in another patient's history (Aubert comes first in the seeker) leaves Dupont's count.
@@ -183,13 +228,7 @@ namespace Phoenix.Tests.Prescription
                 int other = (int)Scalar("SELECT MAX(id_Patient) FROM Patient");
                 foreach (string rmq in new[] { "a", "b", "c" })
                     Sql("INSERT INTO Prescription (id_Patient, id_medicament, Date_P, Rmq) VALUES (?, 1, ?, ?)", other, new System.DateTime(2020, 1, 2), rmq);
-                Run(() => Call(f, "MenuClick_HistoriquePatient"), g =>
-                {
-                    if (g is fr_PatientSeeker) { PickFirst(g); return; }
-                    Get<DataGridView>(g, "dgv_History").Rows[0].Selected = true;
-                    Call(g, "MenuClick_Delete");
-                    g.Close();
-                }, DialogResult.Yes);
+                DeleteFirstInHistory(f);
                 Assert.Equal(2, (int)Scalar("SELECT COUNT(*) FROM Prescription WHERE id_Patient = " + other));
                 Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
             }
