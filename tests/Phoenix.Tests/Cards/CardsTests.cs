@@ -237,7 +237,7 @@ namespace Phoenix.Tests.Cards
             int[] listed = null;
             Ui.Run(() => Ui.Click(m, "tssm_Unpayed"), f =>
             {
-                listed = Ui.Get<DataGridView>(f, "dgv_NonMeetings").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["id_rdv"].Value).ToArray();
+                listed = FormDriver.Column<int>(Ui.Get<DataGridView>(f, "dgv_NonMeetings"), "id_rdv");
                 f.Close();
             });
             Assert.Equal(new[] { unpaid }, listed);
@@ -344,7 +344,7 @@ namespace Phoenix.Tests.Cards
                 DataObject data = new DataObject();
                 data.SetData(typeof(DataGridViewSelectedRowCollection), found.SelectedRows);
                 Ui.Fire(f, "Event_Selection_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-                Assert.Equal(new[] { "1 ampoule" }, found.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["p.Rmq"].Value));
+                Assert.Equal(new[] { "1 ampoule" }, FormDriver.Column<string>(found, "p.Rmq"));
                 Ui.Click(f, "btn_SendWord");
                 doc = Application.OpenForms.OfType<Microsoft.Office.Interop.Word.DocumentWindow>().Last().Document;
                 f.Close();
@@ -370,7 +370,7 @@ namespace Phoenix.Tests.Cards
             {
                 Ui.Get<DateTimePicker>(f, "dtp_From").Value = DateTime.Today.AddDays(-20);
                 Ui.Click(f, "btn_Seek");
-                found = Ui.Get<DataGridView>(f, "dgv_Prescriptions").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["p.Rmq"].Value).ToArray();
+                found = FormDriver.Column<string>(Ui.Get<DataGridView>(f, "dgv_Prescriptions"), "p.Rmq");
                 f.Close();
             });
             Assert.Equal(new[] { "J-10" }, found);

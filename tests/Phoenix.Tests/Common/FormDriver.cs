@@ -38,6 +38,12 @@ namespace Phoenix.Tests
             }
         }
 
+        /// <summary>The values a grid shows in one column, row by row.</summary>
+        public static T[] Column<T>(DataGridView dgv, string column)
+        {
+            return dgv.Rows.Cast<DataGridViewRow>().Select(r => (T)r.Cells[column].Value).ToArray();
+        }
+
         public static object Scalar(string sql) { return new OleDbSql(Options.Instance.Path).ExecuteScalar(sql); }
 
         public static T Get<T>(object o, string field)

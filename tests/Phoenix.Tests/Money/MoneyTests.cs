@@ -26,7 +26,7 @@ namespace Phoenix.Tests.Money
             int b = Ui.Patient("Martin", "F", new DateTime(1980, 5, 1), debt: 0);
             fr_Main f = Ui.Show(new fr_Main());
             DataGridView g = Grid(f, "dgv_Dettes");
-            Assert.Equal(new[] { "Dupont" }, g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value));
+            Assert.Equal(new[] { "Dupont" }, FormDriver.Column<string>(g, "Nom"));
             Assert.True(g.Columns["Dette_Patient"].Visible && !g.Columns["id_Patient"].Visible);
 
             FormDriver.Sql("UPDATE Patient SET Dette_Patient = 20 WHERE id_Patient = ?", b);
@@ -100,7 +100,7 @@ namespace Phoenix.Tests.Money
 
         static string[] Names(Form history)
         {
-            return Grid(history, "dgv_NonMeetings").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value).ToArray();
+            return FormDriver.Column<string>(Grid(history, "dgv_NonMeetings"), "Nom");
         }
 
         [Fact]

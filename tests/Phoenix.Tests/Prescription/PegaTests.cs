@@ -36,12 +36,6 @@ namespace Phoenix.Tests.Prescription
             Get<Button>(f, "btn_Accepter").PerformClick();
         }
 
-        /// <summary>The remarks a grid shows, in order.</summary>
-        static string[] Remarks(DataGridView dgv, string column = "Remark")
-        {
-            return dgv.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[column].Value).ToArray();
-        }
-
         /// <summary>Opens the history of the seeker's first patient and deletes its first row.</summary>
         static void DeleteFirstInHistory(fr_Main f)
         {
@@ -128,14 +122,14 @@ namespace Phoenix.Tests.Prescription
                 dgv.CurrentCell = dgv.Rows[1].Cells["Remark"];
                 Run(() => Call(f, "MenuClick_SelectPatient"), PickFirst);
                 Accept(f, "1 ampoule");
-                Assert.Equal(new[] { "1 ampoule" }, Remarks(dgv));
+                Assert.Equal(new[] { "1 ampoule" }, Column<string>(dgv, "Remark"));
 
                 // The same for a delete of the last row.
                 Accept(f, "4 gouttes");
                 dgv.CurrentCell = dgv.Rows[1].Cells["Remark"];
                 Run(() => Call(f, "MenuClick_SuppressionPrescription"), null, DialogResult.Yes);
                 Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Prescription WHERE Rmq = '4 gouttes'"));
-                Assert.Equal(new[] { "1 ampoule" }, Remarks(dgv));
+                Assert.Equal(new[] { "1 ampoule" }, Column<string>(dgv, "Remark"));
                 Assert.Equal("Total des prescriptions: 3", Get<Label>(f, "lbl_Prescriptions").Text);
             }
         }
@@ -208,13 +202,13 @@ namespace Phoenix.Tests.Prescription
                     rows = dgv.Rows.Count;
                     dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["p.Rmq"].Value == "nouvelle").Selected = true;
                     Call(g, "MenuClick_Delete");
-                    left = Remarks(dgv, "p.Rmq");
+                    left = Column<string>(dgv, "p.Rmq");
                     g.Close();
                 }, DialogResult.Yes);
                 Assert.Equal(3, rows);
                 Assert.Equal(new[] { "seconde", "ancienne" }, left);
                 Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Prescription WHERE Rmq = 'nouvelle'"));
-                Assert.Equal(new[] { "seconde" }, Remarks(session));
+                Assert.Equal(new[] { "seconde" }, Column<string>(session, "Remark"));
                 Assert.Equal("Total des prescriptions: 2", Get<Label>(f, "lbl_Prescriptions").Text);
 
                 // Deleting the session's last one there ("seconde", now the history's first) empties the grid.

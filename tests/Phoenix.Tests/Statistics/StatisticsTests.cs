@@ -102,7 +102,7 @@ namespace Phoenix.Tests.Statistics
                 }
                 FormDriver.Get<NumericUpDown>(d, "nud_Age").Value = 45;
                 FormDriver.Get<Button>(d, "btn_Seek").PerformClick();
-                found = FormDriver.Get<DataGridView>(d, "dgv_Age").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nom"].Value).ToArray();
+                found = FormDriver.Column<string>(FormDriver.Get<DataGridView>(d, "dgv_Age"), "Nom");
                 FormDriver.Get<ToolStripMenuItem>(d, "tsMenu_ModifyOlder").PerformClick();
                 d.Close();
             });
