@@ -97,15 +97,16 @@ namespace Utils.DataBase
 				// session, so the result is meaningful only while oConn is still the connection
 				// that ran the insert.
 				vSqlQuery = "SELECT @@IDENTITY";
-				oCom = new MySqlCommand(vSqlQuery, oConn);
-				oCom.CommandType = CommandType.Text;
+				// A command of its own, so a prepared procedure in oCom stays prepared.
+				MySqlCommand oIdCom = new MySqlCommand(vSqlQuery, oConn);
+				oIdCom.CommandType = CommandType.Text;
 
 				// Opens the connection only when it is closed and closes it again afterwards, so a
 				// connection the caller opened stays open.
 				bool wasClosed = oConn.State == ConnectionState.Closed;
 				if (wasClosed)
 					oConn.Open();
-				object oLastId = oCom.ExecuteScalar();
+				object oLastId = oIdCom.ExecuteScalar();
 				if (wasClosed)
 					oConn.Close();
 
@@ -373,8 +374,7 @@ namespace Utils.DataBase
 
 			try
 			{
-				if (vIsManagedPrepared)
-					oDa = new MySqlDataAdapter(oCom);	// Crée un dataAdapter pour la commande
+				oDa = new MySqlDataAdapter(oCom);	// Crée un dataAdapter pour la commande
 
 				// The adapter opens and closes a closed connection itself, so no Open is needed
 				// here.
@@ -432,6 +432,12 @@ namespace Utils.DataBase
 			{
 				throw;
 			}
+			finally
+			{
+				// A failed run must not leave the prepared connection open for the next one.
+				if (vIsManagedPrepared)
+					oConn.Close();
+			}
 		}
 
 		/// <summary>
@@ -463,6 +469,12 @@ namespace Utils.DataBase
 			catch (InvalidOperationException)
 			{
 				throw;
+			}
+			finally
+			{
+				// A failed run must not leave the prepared connection open for the next one.
+				if (vIsManagedPrepared)
+					oConn.Close();
 			}
 		}
 
@@ -499,6 +511,12 @@ namespace Utils.DataBase
 			catch (InvalidOperationException)
 			{
 				throw;
+			}
+			finally
+			{
+				// A failed run must not leave the prepared connection open for the next one.
+				if (vIsManagedPrepared)
+					oConn.Close();
 			}
 		}
 

@@ -42,9 +42,9 @@ namespace Utils.DataBase
             try
             {
                 vSqlQuery = "SELECT @@IDENTITY";
-                oCom = new OleDbCommand(vSqlQuery, oConn);
-                oCom.CommandType = CommandType.Text;
-                object id = oCom.ExecuteScalar();
+                OleDbCommand oIdCom = new OleDbCommand(vSqlQuery, oConn);    // oCom keeps a prepared procedure
+                oIdCom.CommandType = CommandType.Text;
+                object id = oIdCom.ExecuteScalar();
                 return id;
             }
             catch (OleDbException) { throw; }
@@ -240,8 +240,7 @@ namespace Utils.DataBase
                 throw new ProcedureNonPreparedException();
             try
             {
-                if (vIsManagedPrepared)
-                    oDa = new OleDbDataAdapter(oCom);
+                oDa = new OleDbDataAdapter(oCom);
                 int rows = oDa.Fill(_ds);
                 oCom.Parameters.Clear();
                 return rows;
@@ -270,6 +269,7 @@ namespace Utils.DataBase
             }
             catch (OleDbException) { throw; }
             catch (InvalidOperationException) { throw; }
+            finally { if (vIsManagedPrepared) oConn.Close(); }    // a failed run leaves the prepared connection closed
         }
         /// <summary>
         /// This function executes the prepared procure query 
@@ -292,6 +292,7 @@ namespace Utils.DataBase
             }
             catch (OleDbException) { throw; }
             catch (InvalidOperationException) { throw; }
+            finally { if (vIsManagedPrepared) oConn.Close(); }    // a failed run leaves the prepared connection closed
         }
         /// <summary>
         /// This function executes the prepared procure query 
@@ -315,6 +316,7 @@ namespace Utils.DataBase
             }
             catch (OleDbException) { throw; }
             catch (InvalidOperationException) { throw; }
+            finally { if (vIsManagedPrepared) oConn.Close(); }    // a failed run leaves the prepared connection closed
         }
         #endregion
         #region Open-Close

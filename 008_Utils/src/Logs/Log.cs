@@ -9,7 +9,7 @@ namespace Utils.Logs
 		private FileInfo vFileToLog;
 		private static readonly Log refLog = new Log();
 		private Stopwatch vStopWatch = new Stopwatch();
-		private bool vDebugMode = true;
+		private bool vDebugMode = false;
 
 		/// <summary>
 		/// N'empêche pas une instanciation via la Reflection.
@@ -206,6 +206,8 @@ namespace Utils.Logs
 				{
 					// Recherche du dernier fichier
 					string[] logFiles = Directory.GetFiles(CommandPath + "/Log/");
+					// The listing's order is not the files' age: the last written is the newest
+					Array.Sort(logFiles, (a, b) => File.GetLastWriteTimeUtc(a).CompareTo(File.GetLastWriteTimeUtc(b)));
 					FileInfo newestFile = new FileInfo(logFiles[logFiles.Length - 1]);
 					if(newestFile.Length > 250000)
 					{						
@@ -265,11 +267,8 @@ namespace Utils.Logs
 		{
 			get
 			{
-				string s =CommandLine;
-				s = s.Remove(s.LastIndexOfAny(new char[] { '\\', '/' }));
-				char[] tab = {'"'};
-				s = s.Trim(tab);
-				return s;
+				// The program's folder, not the last folder named in the arguments
+				return Utils.Misc.ApplicationPath.CommandPath;
 			}
  }
 

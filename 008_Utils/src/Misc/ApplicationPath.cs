@@ -38,6 +38,10 @@ namespace Utils.Misc
             {
                 _Path = _Path.Remove(lastIndex);
             }
+            else if (lastIndex < 0)
+            {
+                _Path = Environment.CurrentDirectory;    // a bare program name was started from the current folder
+            }
 
             return _Path.Trim('\"');
         }

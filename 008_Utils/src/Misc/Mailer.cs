@@ -75,12 +75,12 @@ namespace Utils.Misc
 				sc.EnableSsl = false;
 
 				MailMessage mm = new MailMessage();
-				mm.From = new MailAddress(vAddress, subject, Encoding.UTF8);
+				mm.From = new MailAddress(vAddress);
 				// MailAddressCollection.Add parses the text and can take several comma-separated
 				// addresses. A malformed address throws FormatException, which is caught below and
 				// reported as a failed send.
 				mm.To.Add(to);
-				mm.Subject = "Error Reporting";
+				mm.Subject = subject;
 				mm.Body = message;
 				mm.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
 				mm.ReplyTo = new MailAddress(vAddress);

@@ -75,7 +75,7 @@ namespace Utils.Misc
 			if(_Value == null || _SubValue == null)
 				return 0;
 			string[] tmp = _Value.Split(_SubValue , System.StringSplitOptions.None);
-			return tmp.Length;
+			return tmp.Length - 1;
 		}
 	}
 }

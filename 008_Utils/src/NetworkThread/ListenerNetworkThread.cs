@@ -57,7 +57,8 @@ public class ListenerNetworkThread
 					vThread.Abort();
 				if (vClient != null) 
 				{
-					vClient.Shutdown(SocketShutdown.Both);
+					if (vClient.Connected)
+						vClient.Shutdown(SocketShutdown.Both);
 					vClient.Close();
 				}
 				if(vServer != null)
@@ -103,8 +104,16 @@ public class ListenerNetworkThread
 		vClient = new Socket(AddressFamily.InterNetwork , SocketType.Stream , ProtocolType.Tcp);
 		vServer = new Socket(AddressFamily.InterNetwork , SocketType.Stream , ProtocolType.Tcp);
 
-		vServer.Bind(new IPEndPoint(ServerIP , ServerPort));
-		vServer.Listen(1);
+		try
+		{
+			vServer.Bind(new IPEndPoint(ServerIP , ServerPort));
+			vServer.Listen(1);
+		}
+		catch( Exception ex )
+		{
+			Log.Instance.Write(ex.Message , this , LogType.Error);
+			return;
+		}
 
 		while (true) 
 		{
@@ -121,6 +130,7 @@ public class ListenerNetworkThread
 						if(ns.DataAvailable)
 						{
 							IFormatter formatter = new BinaryFormatter();
+							formatter.Binder = new NoTypeBinder();
 							Message = formatter.Deserialize(ns);
 							NetworkThreadEventArgs args = new NetworkThreadEventArgs();
 							args.Message = Message;
@@ -150,6 +160,16 @@ public class ListenerNetworkThread
 	}
 
 
+	/// <summary>
+	/// Refuses every type, so only strings, primitives and their arrays are read from the network.
+	/// </summary>
+	private sealed class NoTypeBinder : SerializationBinder
+	{
+		public override Type BindToType(string assemblyName , string typeName)
+		{
+			throw new SerializationException("Type refused: " + typeName);
+		}
+	}
 	#endregion
 
 	#region Accesseurs

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -24,9 +25,7 @@ namespace Phoenix.Tests.Utils
             Log log = Log.Instance;
             Assert.Equal(Path.GetFullPath(Path.Combine(ApplicationPath.CommandPath, "Log")), Path.GetDirectoryName(Path.GetFullPath(log.FileToLog)));
             string title = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            log.DebugMode = false;
-            try { log.Write("un message", title, LogType.Inconsistency); }
-            finally { log.DebugMode = true; }
+            log.Write("un message", title, LogType.Inconsistency);   // written by default
 
             LogSet set = new LogSet(log.FileToLog);
             set.Fill();
@@ -35,6 +34,23 @@ namespace Phoenix.Tests.Utils
                 if (r.Title == title) row = r;
             Assert.NotNull(row);
             Assert.Equal("un message", row.Message);
+
+            // the log goes on in the newest file, whatever the folder's listing order
+            string dir = Path.GetDirectoryName(log.FileToLog);
+            foreach (string f in Directory.GetFiles(dir)) File.SetLastWriteTimeUtc(f, DateTime.UtcNow.AddDays(-2));
+            List<string> made = new List<string>();
+            for (int i = 1; i <= 10; i++)
+            {
+                string f = Path.Combine(dir, "Old_" + i + ".wlg");
+                using (FileStream fs = File.Create(f)) fs.SetLength(250001);
+                File.SetLastWriteTimeUtc(f, DateTime.UtcNow.AddDays(-1));
+                made.Add(f);
+            }
+            string current = Path.Combine(dir, "Current.wlg");
+            File.WriteAllText(current, Log.WLogTag + "\n");
+            made.Add(current);
+            try { Assert.Equal(current, Log.Instance.FileToLog); }
+            finally { made.ForEach(File.Delete); }
         }
 
         [Fact]
@@ -85,6 +101,23 @@ namespace Phoenix.Tests.Utils
             Assert.Equal(1, db.ExecuteNonQuery("INSERT INTO Medicament (Nom) VALUES ('Arnica')", ref id));
             Assert.Equal(1, db.ExecuteNonQuery("INSERT INTO Medicament (Nom) VALUES ('Belladonna')", ref id));
             Assert.Equal("Belladonna", db.ExecuteScalar("SELECT Nom FROM Medicament WHERE id_medicament = " + id));
+
+            // a procedure run with its new id stays prepared; an open connection's procedure fills a DataSet
+            db.PrepareProcedure("INSERT_Photo");
+            for (int i = 0; i < 2; i++)
+            {
+                db.Parameters.Add("[_ID]", OleDbType.Integer).Value = 1;
+                db.Parameters.Add("[_Pic]", OleDbType.Binary).Value = new byte[1];
+                db.Parameters.Add("[_Thumb]", OleDbType.Binary).Value = new byte[1];
+                db.Parameters.Add("[_Rmq]", OleDbType.Variant).Value = "r" + i;
+                Assert.Equal(1, i == 0 ? db.ExecuteNonQueryProcedure(ref id) : db.ExecuteNonQueryProcedure());
+            }
+            Assert.Equal("r0", db.ExecuteScalar("SELECT Remarques FROM Photo WHERE id_photo = " + id));
+            Assert.True(db.Open());
+            db.PrepareProcedure("STAT_CountPatient", false);
+            DataSet ds = new DataSet();
+            Assert.Equal(1, db.ExecuteSqlProcedure(ref ds));
+            db.Close();
         }
 
         [Fact]
@@ -124,7 +157,9 @@ namespace Phoenix.Tests.Utils
             Assert.Equal("eleve a noel", TextManager.RemoveAccent("élève à noël"));
             Assert.Equal("FRANCAIS", TextManager.RemoveAccent("français", true));
             Assert.Equal("Phoenix", TextManager.FirstUpper("phoenix"));
-            Assert.Equal(3, TextManager.CountIn("a,b,c", new[] { "," }));
+            Assert.Equal(2, TextManager.CountIn("a,b,c", new[] { "," }));
+            Assert.Equal(0, TextManager.CountIn("abc", new[] { "," }));
+            Assert.Equal(Environment.CurrentDirectory, ApplicationPath.GetDirectoryFrom("PhoenixCards.exe"));
         }
 
         [Fact]
@@ -164,7 +199,7 @@ namespace Phoenix.Tests.Utils
             listener.Stop();
             string mail = received.ToString();
             Assert.Contains("medecin@test.example", mail);
-            Assert.Contains("Subject: Error Reporting", mail);
+            Assert.Contains("Subject: Phoenix", mail);
             Assert.Contains("Corps du message", mail);
 
             Assert.False(mailer.SendMail("medecin@test.example", "Phoenix", "x"));   // nobody listens any more
@@ -181,9 +216,9 @@ namespace Phoenix.Tests.Utils
             probe.Stop();
 
             ListenerNetworkThread listener = new ListenerNetworkThread(IPAddress.Loopback, port);
-            object got = null;
+            List<object> got = new List<object>();
             ManualResetEvent done = new ManualResetEvent(false);
-            listener.ReceivedMessage += (s, e) => { got = e.Message; done.Set(); };
+            listener.ReceivedMessage += (s, e) => { got.Add(e.Message); done.Set(); };
             listener.Start();
             TcpClient client = new TcpClient();
             for (int i = 0; !client.Connected; i++)
@@ -191,11 +226,25 @@ namespace Phoenix.Tests.Utils
                 try { client.Connect(IPAddress.Loopback, port); }
                 catch (SocketException) { if (i > 50) throw; Thread.Sleep(100); }
             }
-            new BinaryFormatter().Serialize(client.GetStream(), "bonjour");
-            Assert.True(done.WaitOne(5000));
-            Assert.Equal("bonjour", got);
-            listener.Stop();
+            new BinaryFormatter().Serialize(client.GetStream(), new System.Collections.ArrayList { "liste" });   // no type is read from the network
             client.Close();
+            Thread.Sleep(500);
+            TcpClient second = new TcpClient();
+            second.Connect(IPAddress.Loopback, port);
+            new BinaryFormatter().Serialize(second.GetStream(), "bonjour");
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(new object[] { "bonjour" }, got);
+            listener.Stop();
+            second.Close();
+
+            // stopped before any client came: the port is freed
+            ListenerNetworkThread idle = new ListenerNetworkThread(IPAddress.Loopback, port);
+            idle.Start();
+            Thread.Sleep(500);
+            idle.Stop();
+            TcpListener again = new TcpListener(IPAddress.Loopback, port);
+            again.Start();
+            again.Stop();
 
             Assert.Throws<global::Utils.NetworkThread.Exceptions.NetworkThreadException>(() => new ListenerNetworkThread().Start());
         }
@@ -235,16 +284,27 @@ namespace Phoenix.Tests.Utils
             Assert.Equal(label, db.ExecuteScalar("SELECT Label FROM Item WHERE ID = " + Convert.ToInt64(id)));
 
             db.PrepareProcedure("AddItem");
+            Assert.Throws<ArgumentException>(() => db.ExecuteNonQueryProcedure());   // no label: the next run still opens
+            Assert.Throws<ArgumentException>(() => db.ExecuteScalarProcedure());
             db.Parameters.AddWithValue("pLabel", label);
-            Assert.Equal(1, db.ExecuteNonQueryProcedure());
+            Assert.Equal(1, db.ExecuteNonQueryProcedure(ref id));
+            db.Parameters.AddWithValue("pLabel", label);
+            Assert.Equal(1, db.ExecuteNonQueryProcedure());   // still the procedure, not the id's query
+            Assert.Equal(label, db.ExecuteScalar("SELECT Label FROM Item WHERE ID = " + Convert.ToInt64(id)));
 
             db.PrepareProcedure("ItemsLike");
             db.Parameters.AddWithValue("pLabel", label);
             DataSet ds = new DataSet();
-            Assert.Equal(2, db.ExecuteSqlProcedure(ref ds));
+            Assert.Equal(3, db.ExecuteSqlProcedure(ref ds));
+            Assert.True(db.Open());
+            db.PrepareProcedure("ItemsLike", false);
+            db.Parameters.AddWithValue("pLabel", label);
+            ds = new DataSet();
+            Assert.Equal(3, db.ExecuteSqlProcedure(ref ds));
+            db.Close();
 
             ds = new DataSet();
-            Assert.Equal(2, db.ExecuteSql("SELECT * FROM Item WHERE Label = '" + label + "'", ref ds));
+            Assert.Equal(3, db.ExecuteSql("SELECT * FROM Item WHERE Label = '" + label + "'", ref ds));
 
             MySQLDbSql refused = new MySQLDbSql("PhoenixUtilsTest", "wrong", "localhost", "PhoenixUtilsTest");
             Assert.False(refused.Open());
