@@ -175,6 +175,8 @@ namespace Utils.DataBase
 			catch (Exception ex)
 			{
 				Log.Instance.Write( ex.Message , this, LogType.Error);
+				if(_IsManagedConnection == false && this.ConnectionState == ConnectionState.Open )
+					this.Close();
 				throw ;
 			}
 		}
@@ -227,6 +229,8 @@ namespace Utils.DataBase
 			catch (Exception ex)
 			{
 				Log.Instance.Write( ex.Message , this, LogType.Error);
+				if(_IsManagedConnection == false && this.ConnectionState == ConnectionState.Open )
+					this.Close();
 				throw ;
 			}
 			return objRet ;
@@ -280,6 +284,8 @@ namespace Utils.DataBase
 			catch (Exception ex)
 			{
 				Log.Instance.Write( ex.Message , this, LogType.Error);
+				if(_IsManagedConnection == false && this.ConnectionState == ConnectionState.Open )
+					this.Close();
 				throw ex;
 			}
 			return intRet ;

@@ -129,6 +129,7 @@ namespace Utils.DataBase
             }
             catch (OleDbException) { throw; }
             catch (InvalidOperationException) { throw; }
+            finally { if (_IsManagedConnection) oConn.Close(); }    // a failed query leaves its connection closed
         }
         /// <summary>
         /// This function make an ExecuteScalar query with an Automated Connection
@@ -177,6 +178,7 @@ namespace Utils.DataBase
             }
             catch (OleDbException) { throw; }
             catch (InvalidOperationException) { throw; }
+            finally { if (_IsManagedConnection) oConn.Close(); }    // a failed query leaves its connection closed
         }
         /// <summary>
         /// This function executes an SqlQuery such INSERT,UPDATE & DELETE with Automated Connection

@@ -129,11 +129,15 @@ namespace Utils.Logs
 			_LogEntry = _LogEntry.Replace( Log.LineSeparator , "" );
 			string[] tabParse = { Log.CellSeparator };
 
-			string[] splitted = _LogEntry.Split( tabParse , StringSplitOptions.RemoveEmptyEntries );
-			if( splitted.Length != 4 )
+			// Every cell ends with a separator, an empty message too: four cells and the empty end
+			string[] splitted = _LogEntry.Split( tabParse , StringSplitOptions.None );
+			if( splitted.Length != 5 )
 				return false;
 
-			_LogRow.Date = DateTime.Parse( splitted[0] );
+			DateTime date;
+			if( !DateTime.TryParse( splitted[0] , out date ) )
+				return false;
+			_LogRow.Date = date;
 
 			bool found = false;
 			foreach(LogType lt in LogType.GetValues(typeof(LogType)))

@@ -272,6 +272,7 @@ namespace Utils.Logs
 			// The old entries are cleared before parsing. If a parse fails part-way, the list
 			// holds only the entries before the bad one.
 			List.Clear();
+			vColumnsSize.SetDefaultValues();
 			for (int i = 0; i < logs.Length; i++)
 			{
 				try

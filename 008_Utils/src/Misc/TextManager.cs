@@ -60,6 +60,8 @@ namespace Utils.Misc
 		/// <returns>La chaine de caractère changée</returns>
 		public static string FirstUpper(string _value)
 		{
+			if(_value.Length == 0)
+				return _value;
 			string s = _value.Substring(0,1);
 			return s.ToUpper() + _value.Remove(0,1) ;
 		}

@@ -120,7 +120,11 @@ public class ListenerNetworkThread
 			try
 			{
 				if (vServer.Poll(1000,SelectMode.SelectRead)) 
+				{
+					if (vClient != null)
+						vClient.Close();	// one client at a time: the one before is let go
 					vClient = vServer.Accept();
+				}
 				else 
 				{
 					if(vClient != null && vClient.Connected)
