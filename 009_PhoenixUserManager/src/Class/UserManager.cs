@@ -540,13 +540,13 @@ namespace PhoenixUserManager.Class
                 rk = rk.CreateSubKey("Software");
 
             // Opens the key.
-            rk = rk.OpenSubKey("UserInscription");
+            rk = rk.OpenSubKey("Inscription");
             
             // If the key doesn't exists, create it.
             if (rk == null)
             {
                 rk = Registry.CurrentUser.OpenSubKey("Software", true);
-                rk = rk.CreateSubKey("UserInscription");
+                rk = rk.CreateSubKey("Inscription");
             }
 
             // Gets the software path.
@@ -555,13 +555,13 @@ namespace PhoenixUserManager.Class
             // If the path can't be found, return false.
             if (rk == null)
             {
-                rk = Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("UserInscription", true);
+                rk = Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey("Inscription", true);
                 rk = rk.CreateSubKey(vSoftware);
                 return false;
             }
 
             int result;
-            return int.TryParse((string)rk.GetValue("Inscription"), out result);
+            return int.TryParse(Convert.ToString(rk.GetValue("User")), out result);    // the key and value SetInRegistry writes
         }//END method RegistryContainsUser
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace PhoenixUserManager.GUI
         /// fr_SearchLog, so all three steps see the same user.
         /// </summary>
         private PhoenixUserManager.Class.UserManager vUserManager = 
-            new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
+            new PhoenixUserManager.Class.UserManager(PhoenixUserManager.Properties.Settings.Default.User, PhoenixUserManager.Properties.Settings.Default.Password, PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
 
         /// <summary>
         /// Returns false only when the registry lookup throws NullReferenceException. Other exceptions
@@ -68,9 +68,16 @@ namespace PhoenixUserManager.GUI
                 vDialogResult = vfrInscription.ShowDialog();
 
                 if (vDialogResult == DialogResult.Cancel)
+                {
+                    this.Close();
                     return;
+                }
                 if (GetUserID(ref vUserID) == false)
+                {
                     MessageBox.Show("Votre identifiant est erroné. Impossible de créer un rapport!");
+                    this.Close();
+                    return;
+                }
             }
             try
             {

@@ -20,8 +20,8 @@ namespace PhoenixUserManager.GUI
         private ToolStripMenuItem tsmi_AddReport;
         private ToolStripMenuItem tsmi_SearchUser;
 
-        UserManager vUserManager =new UserManager("PhoenixUserManag",
-                                                  "",
+        UserManager vUserManager =new UserManager(PhoenixUserManager.Properties.Settings.Default.User,
+                                                  PhoenixUserManager.Properties.Settings.Default.Password,
                                                   PhoenixUserManager.Properties.Settings.Default.Server,
                                                   "Phoenix",
                                                   "Phoenix");
@@ -57,12 +57,13 @@ namespace PhoenixUserManager.GUI
             fr_SearchLog frSearchLog = new fr_SearchLog();
             try
             {
-                UserManager vUser = new UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
+                UserManager vUser = new UserManager(PhoenixUserManager.Properties.Settings.Default.User, PhoenixUserManager.Properties.Settings.Default.Password, PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
                 vUser.Fill(UserManager.GetIDInRegistry(vUser.Software));
                 frSearchLog.UserManager = vUser;
             }
             catch (NullReferenceException) { }   // nobody registered: the window has no user to list
             frSearchLog.ShowDialog();
+            frSearchLog.Dispose();
         }
         /// <summary>
         /// Affiche la form frAddReport
@@ -73,6 +74,7 @@ namespace PhoenixUserManager.GUI
         {
             fr_AddReport frAddReport = new fr_AddReport();
             frAddReport.ShowDialog();
+            frAddReport.Dispose();
         }
         /// <summary>
         /// Affiche la form de recherche d'utilisateur.
@@ -85,6 +87,7 @@ namespace PhoenixUserManager.GUI
             fr_SearchUser frSearchUser = new fr_SearchUser();
             frSearchUser.Software = "Phoenix";
             frSearchUser.ShowDialog();
+            frSearchUser.Dispose();
         }
         /// <summary>
         /// Libérer les ressources utilisées.

@@ -13,7 +13,7 @@ namespace PhoenixUserManager.GUI
 {
     public partial class fr_Inscription : Form
     {
-        private PhoenixUserManager.Class.UserManager vUserManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
+        private PhoenixUserManager.Class.UserManager vUserManager = new PhoenixUserManager.Class.UserManager(PhoenixUserManager.Properties.Settings.Default.User, PhoenixUserManager.Properties.Settings.Default.Password, PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
         private bool vInscriptionCancelled;
 
         public fr_Inscription()
@@ -29,7 +29,7 @@ namespace PhoenixUserManager.GUI
         {
             // A separate instance is used only for the registry check, which leaves vUserManager
             // untouched for the grid.
-            PhoenixUserManager.Class.UserManager vUser = new PhoenixUserManager.Class.UserManager("PhoenixUserManag", "", PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
+            PhoenixUserManager.Class.UserManager vUser = new PhoenixUserManager.Class.UserManager(PhoenixUserManager.Properties.Settings.Default.User, PhoenixUserManager.Properties.Settings.Default.Password, PhoenixUserManager.Properties.Settings.Default.Server, "Phoenix", "Phoenix");
 
             try
             {

@@ -73,8 +73,8 @@ namespace PhoenixUserManager.GUI
                 Int32 id = (Int32)dgv_User.SelectedRows[0].Cells["ID"].Value;
             	
                 PhoenixUserManager.Class.UserManager.SetInRegistry(id, Software);
-                PhoenixUserManager.Class.UserManager userManager = new PhoenixUserManager.Class.UserManager("PhoenixUserManag",
-                		                                                                               "",
+                PhoenixUserManager.Class.UserManager userManager = new PhoenixUserManager.Class.UserManager(PhoenixUserManager.Properties.Settings.Default.User,
+                		                                                                               PhoenixUserManager.Properties.Settings.Default.Password,
                 		                                                                               PhoenixUserManager.Properties.Settings.Default.Server,
                 		                                                                               "Phoenix",
                 		                                                                               "Phoenix");
@@ -107,8 +107,8 @@ namespace PhoenixUserManager.GUI
                 String mail = global::MySql.Data.MySqlClient.MySqlHelper.EscapeString(tb_Mail.Text.Replace("\"", ""));
                 tspb_ProgressBar.Style = ProgressBarStyle.Marquee;
 
-                Utils.DataBase.MySQLDbSql MySql = new Utils.DataBase.MySQLDbSql("PhoenixUserManag",
-                                                                                "",
+                Utils.DataBase.MySQLDbSql MySql = new Utils.DataBase.MySQLDbSql(PhoenixUserManager.Properties.Settings.Default.User,
+                                                                                PhoenixUserManager.Properties.Settings.Default.Password,
                                                                                 PhoenixUserManager.Properties.Settings.Default.Server,
                                                                                 "Phoenix");
 

@@ -22,5 +22,27 @@ namespace PhoenixUserManager.Properties {
                 return ((string)(this["Server"]));
             }
         }
+        
+        /// <summary>
+        ///   MySQL account of the Phoenix user database (database/Phoenix.sql creates it).
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("PhoenixUserManag")]
+        public string User {
+            get {
+                return ((string)(this["User"]));
+            }
+        }
+        
+        /// <summary>
+        ///   Password of that account.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string Password {
+            get {
+                return ((string)(this["Password"]));
+            }
+        }
     }
 }

@@ -121,6 +121,7 @@ namespace Phoenix.Tests.UserManager
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal(new DateTime(1970, 5, 17), rows.Rows[0]["DateOfBirth"]);
             Assert.Equal((int)rows.Rows[0]["ID"], UM.GetIDInRegistry(Soft));
+            Assert.Equal(mail, Get<UM>(f, "vUserManager").GetRegistryUser().Mail);
 
             box.Answer(DialogResult.No);
             Call(f, "Click_OK");
@@ -243,12 +244,17 @@ namespace Phoenix.Tests.UserManager
             f.Show();
             Assert.Contains("Vous n'êtes pas inscrit", box.Texts[0]);
             Assert.True(f.IsDisposed || !f.Visible);
+            // "Oui", then the registration given up ("Annuler"): closed too
+            box.Answer(DialogResult.Yes, DialogResult.Cancel);
+            fr_AddReport c = new fr_AddReport();
+            c.Show();
+            Assert.True(c.IsDisposed || !c.Visible);
 
             // Registered under an id the database does not know: error box, form closed.
             UM.SetInRegistry(int.MaxValue, Soft);
             fr_AddReport g = new fr_AddReport();
             g.Show();
-            Assert.Contains("No user exists with this Id!", box.Texts[1]);
+            Assert.Contains("No user exists with this Id!", box.Texts[3]);
             Assert.True(g.IsDisposed || !g.Visible);
         }
 
