@@ -78,18 +78,17 @@ namespace PhoenixCommander
                             DateTime date = DateTime.Today;
                             save.FileName = date.Year + "-" + date.Month + "-" + date.Day + "-" + "GestionPatient.mdb";
                             result = save.ShowDialog();
-                            if (result != DialogResult.OK)
+                            if (result == DialogResult.OK)
                             {
-                                return;
+                                string path = save.FileName;
+                                if (!path.EndsWith(".mdb"))
+                                {
+                                    path += ".mdb";
+                                }
+                                FileInfo file = new FileInfo(Options.Instance.Path);
+                                file.CopyTo(path, true);
+                                Options.Instance.LastDBSave = DateTime.Today;
                             }
-                            string path = save.FileName;
-                            if (!path.EndsWith(".mdb"))
-                            {
-                                path += ".mdb";
-                            }
-                            FileInfo file = new FileInfo(Options.Instance.Path);
-                            file.CopyTo(path, true);
-                            Options.Instance.LastDBSave = DateTime.Today;
                         }
                         if (result == DialogResult.No)
                         {
@@ -225,7 +224,7 @@ namespace PhoenixCommander
                 }
                 catch (Exception exn)
                 {
-                    Log.Instance.Write(error, typeof(Program), LogType.FILE);
+                    Log.Instance.Write(exn, typeof(Program), LogType.FILE);
                     MessageBox.Show("Une erreur est survenue...\r\n" + exn.Message + "\r\n" +
                         "Si le problème persiste veuillez contacter votre administrateur", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }

@@ -136,7 +136,7 @@ namespace PhoenixCommander.GUI
                 btn_Report.Enabled = false;
                 ni_NotifyIcon.BalloonTipIcon = ToolTipIcon.Error;
                 ni_NotifyIcon.Visible = true;
-                ni_NotifyIcon.BalloonTipIcon = ToolTipIcon.Warning;
+                ni_NotifyIcon.BalloonTipIcon = ToolTipIcon.Error;
                 ni_NotifyIcon.BalloonTipTitle = "Erreur";
                 ni_NotifyIcon.BalloonTipText = "Impossible de se connecter à internet!";
                 ni_NotifyIcon.ShowBalloonTip(5000);

@@ -48,6 +48,7 @@ namespace PhoenixCommander.GUI
             fr_AddReport _Report = new fr_AddReport();
             _Report.ShowInTaskbar = false;
             _Report.ShowDialog();
+            _Report.Dispose();
             this.Close();
         }
 
@@ -84,6 +85,7 @@ namespace PhoenixCommander.GUI
                 frame.XmlUpdateManager = manager;
                 frame.ShowInTaskbar = false;
                 frame.ShowDialog();
+                frame.Dispose();
             }
             else
             {

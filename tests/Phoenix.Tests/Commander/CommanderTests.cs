@@ -253,6 +253,10 @@ namespace Phoenix.Tests.Suite
             string copy = db + "-backup.mdb";
 
             Commander main;
+            Start(out main, (f, t) => t.Contains("30 jours") && Say(f, DialogResult.Yes));   // the save dialog is closed: no copy, the suite goes on
+            Assert.NotNull(main);
+            Assert.Equal(DateTime.Today.AddDays(-31), Options.Instance.LastDBSave);
+
             List<string> seen = Start(out main, (f, t) => t.Contains("30 jours") ? Say(f, DialogResult.Yes) : t == "file" && Choose(f, copy));
 
             Assert.Equal(File.ReadAllBytes(db), File.ReadAllBytes(copy));
