@@ -178,13 +178,12 @@ namespace PhoenixAgenda.GUI
 
                 vPatientCount = dgv_Patient.Rows.Count;
 
-                if (vPatientCount < 1)
+                if (dgv_Patient.SelectedRows.Count < 1)
                 {
                     errorMessage += "Veuillez choisir un patient pour le rendez-vous.\n";
                     isAddOK = false;
                 }
-
-                if (vPatientCount > 1)
+                else if (vPatientCount > 1)
                 {
                     DialogResult drPatient = MessageBox.Show("Il existe " + vPatientCount + " patients qui ont le même nom et prénom. Voulez vous ajouter " + dgv_Patient.SelectedRows[0].Cells["Prenom"].Value + " " + dgv_Patient.SelectedRows[0].Cells["Nom"].Value + "( né le " + ((DateTime)dgv_Patient.SelectedRows[0].Cells["DateNaissance"].Value).ToShortDateString() + ") ?", "Attention", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 
@@ -210,6 +209,10 @@ namespace PhoenixAgenda.GUI
                     if (vMeetingInfo.End < DateTime.Now)
                     {
                         drEndDate = MessageBox.Show("Le rendez-vous que vous ajoutez est dans le passé. Voulez-vous l'ajouter malgré tout?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        if (drEndDate == DialogResult.No)
+                        {
+                            return;
+                        }
                     }
                     Int32 tempHonoraire = (Int32)dgv_Patient.SelectedRows[0].Cells["Honoraire"].Value;
                     Int32 tempIdPatient = (Int32)dgv_Patient.SelectedRows[0].Cells["ID_Patient"].Value;

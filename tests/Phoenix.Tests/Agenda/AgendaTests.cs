@@ -156,6 +156,20 @@ namespace Phoenix.Tests.Agenda
             seen = Ui.Run(() => Ui.Click(add, "btn_Add"), Ui.Say(DialogResult.OK));
             Assert.True(seen.Any(s => s.Contains("choisir un patient")), string.Join("|", seen));
             Assert.Single(set.Rows);
+
+            add.tb_Nom.Text = "du";
+            WaitFor(() => add.vPatientCount == 2);
+            add.dgv_Patient.ClearSelection();   // patients found, none picked
+            seen = Ui.Run(() => Ui.Click(add, "btn_Add"), Ui.Say(DialogResult.OK));
+            Assert.True(seen.Any(s => s.Contains("choisir un patient")), string.Join("|", seen));
+
+            add.tb_Prenom.Text = "émi";
+            WaitFor(() => add.vPatientCount == 1);
+            add.MeetingInfo = new MeetingInfo(Monday.AddDays(-14).AddHours(14), Monday.AddDays(-14).AddHours(15), 0);
+            seen = Ui.Run(() => Ui.Click(add, "btn_Add"), Ui.Say(DialogResult.No));   // in the past: not added after all
+            Assert.True(seen.Any(s => s.Contains("dans le passé")), string.Join("|", seen));
+            Assert.Single(set.Rows);
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM RendezVous"));
         }
     }
 }
