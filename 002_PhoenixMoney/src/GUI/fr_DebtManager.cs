@@ -1,7 +1,8 @@
 /*
  * Records a payment against one patient's debt. The caller sets PatientManager before showing the
  * dialog. Load shows its debt and names, and OK passes the entered amount to SubDebt, saves it
- * with Update and closes with OK. Cancel closes the dialog through the button the designer marks
+ * with Update (paid in full, the patient's attended meetings are marked paid) and closes with OK;
+ * after an error it stays open. Cancel closes the dialog through the button the designer marks
  * as Cancel.
  */
 #region Using Directives
@@ -82,18 +83,21 @@ namespace PhoenixMoney.GUI
                     vPatientManager.Update();
                     OleDbSql _Con = new OleDbSql(Options.Instance.Path);
                     _Con.SqlQuery = "UPDATE RendezVous SET a_paye = TRUE " +
-                                   "AND Debut >= Date() AND id_patient = " + vPatientManager.IDPatient + " AND came_to_rdv = TRUE;";
+                                   "WHERE Debut <= Date() + 1 AND id_patient = " + vPatientManager.IDPatient + " AND came_to_rdv = TRUE;";
+                    _Con.ExecuteNonQuery();
                 }
                 catch (ArgumentException)
                 {
                     // An ArgumentException from SubDebt is reported as an amount larger than the
                     // debt.
                     MessageBox.Show("Le patient ne peut pas payer une somme d'argent supérieure à sa dette!", "Remarque", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
                 }
                 catch (Exception fEx)
                 {
                     Log.Instance.Write(fEx, this, LogType.Debug);
                     MessageBox.Show("La mise à jour de la dette n'a pas ét exécutée!", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             else
@@ -108,6 +112,7 @@ namespace PhoenixMoney.GUI
                 catch (ArgumentException)
                 {
                     MessageBox.Show("Le patient ne peut pas payer une somme d'argent supérieure à sa dette!", "Remarque", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
                 }
                 catch (Exception fEx)
                 {
@@ -115,6 +120,7 @@ namespace PhoenixMoney.GUI
                     // did not run.
                     Log.Instance.Write(fEx, this, LogType.Debug);
                     MessageBox.Show("La mise à jour de la dette n'a pas ét exécutée!", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
             }
             this.DialogResult = DialogResult.OK;

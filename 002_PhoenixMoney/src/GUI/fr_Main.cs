@@ -198,8 +198,8 @@ namespace PhoenixMoney.GUI
             // Validation de la données
             bool parse = Int32.TryParse(tb_DebtPayed.Text, out i);
 
-            // Si ce n'est pas un nombre, on prévient l'utilisateur
-            if (!parse)
+            // Si ce n'est pas un nombre (ou s'il est négatif), on prévient l'utilisateur
+            if (!parse || i < 0)
             {
                 MessageBox.Show("Veuillez n'entrer que des chiffres dans la case de payement!",
                     "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

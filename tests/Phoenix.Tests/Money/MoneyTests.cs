@@ -170,11 +170,17 @@ namespace Phoenix.Tests.Money
         public void DebtManager_PaysPartOrAllOfTheDebt_RefusesAbove(int paid, int left)
         {
             int a = Ui.Patient("Dupont", "M", new DateTime(1970, 5, 1), debt: 50);
+            // Paid in full, Dupont's attended meeting is marked paid; Martin's and the missed one are not.
+            Ui.Meeting(a, Past, true, false);
+            Ui.Meeting(a, Past, false, false);
+            Ui.Meeting(Ui.Patient("Martin", "F", new DateTime(1980, 5, 1)), Past, true, false);
             fr_DebtManager f = new fr_DebtManager { PatientManager = PatientManager.Create(a) };
             Ui.Show(f);
             FormDriver.Get<NumericUpDown>(f, "nud_Debt").Value = paid;
             var seen = FormDriver.Run(() => FormDriver.Get<Button>(f, "btn_OK").PerformClick());
             Assert.Equal(left, Ui.Debt(a));
+            Assert.Equal(left == 0 ? 1 : 0, (int)FormDriver.Scalar("SELECT COUNT(*) FROM RendezVous WHERE a_paye = TRUE AND came_to_rdv = TRUE AND id_Patient = " + a));
+            Assert.Equal(0, (int)FormDriver.Scalar("SELECT COUNT(*) FROM RendezVous WHERE a_paye = TRUE AND (came_to_rdv = FALSE OR id_Patient <> " + a + ")"));
             Assert.Equal(paid > 50, seen.Any(s => s.Contains("supérieure à sa dette")));
         }
 
