@@ -29,15 +29,21 @@ namespace PhoenixPrescription.Class
       foreach (Prescription p in vPrescription)
       {
         if (vFirst)
-          vReturn += vStartRow + vFirstRow + " " + p.Drug + @"\par" + vEndRow + p.Remark + vNextRow;
+          vReturn += vStartRow + vFirstRow + " " + Escape(p.Drug) + @"\par" + vEndRow + Escape(p.Remark) + vNextRow;
         else
-          vReturn += vStartRow + " " + p.Drug + @"\par" + vEndRow + p.Remark + vNextRow;
+          vReturn += vStartRow + " " + Escape(p.Drug) + @"\par" + vEndRow + Escape(p.Remark) + vNextRow;
 
         vFirst = false;
       }
       vReturn += vEndRow;
       vReturn += vRTFEnd;
       return vReturn;
+    }
+
+    // Backslashes and braces of the text are RTF's own: they are written escaped.
+    private static string Escape(string text)
+    {
+      return (text ?? "").Replace(@"\", @"\\").Replace("{", @"\{").Replace("}", @"\}");
     }
 
     public static object[] Fields

@@ -345,7 +345,8 @@ namespace PhoenixPrescription.GUI
                 DataGridView.HitTestInfo info = this.dgv_Prescription.HitTest(e.X, e.Y);
                 if (info.RowIndex > -1)
                 {
-                    this.dgv_Prescription.SelectedRows[0].Selected = false;
+                    if (this.dgv_Prescription.SelectedRows.Count > 0)
+                        this.dgv_Prescription.SelectedRows[0].Selected = false;
                     this.dgv_Prescription.Rows[info.RowIndex].Selected = true;
                 }
             }

@@ -109,6 +109,12 @@ namespace Phoenix.Tests.Prescription
                 Assert.Equal("Arnica", dgv.Rows[0].Cells["DrugsManager"].FormattedValue);
                 Assert.Equal("Total des prescriptions: 1", Get<Label>(f, "lbl_Prescriptions").Text);
 
+                // A right-click on the row while none is selected selects it.
+                dgv.ClearSelection();
+                System.Drawing.Rectangle row = dgv.GetRowDisplayRectangle(0, false);
+                typeof(fr_Main).GetMethod("Event_DGV_MouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(f, new object[] { dgv, new MouseEventArgs(MouseButtons.Right, 1, row.X + 5, row.Y + row.Height / 2, 0) });
+                Assert.True(dgv.Rows[0].Selected);
                 dgv.Rows[0].Selected = true;
                 Run(() => Call(f, "MenuClick_ModificationPrescription"), m =>
                 {
