@@ -1,8 +1,9 @@
 /*
  * Loads one patient's photo thumbnails from the database and shows them in the main form's
  * thumbnail list view. Process queries each photo's id and thumbnail bytes and decodes the
- * thumbnails into the list view's large image list in row order. It then runs RefreshGui on the
- * form's thread through Invoke, which adds one item per row labelled with the photo id. Patient
+ * thumbnails into a new image list of its own in row order. It then runs RefreshGui on the
+ * form's thread through Invoke, which gives that list to the list view as its large image list
+ * and adds one item per row labelled with the photo id. Patient
  * and Frame must be set before Process, and errors are logged rather than thrown.
  */
 using System;
@@ -126,7 +127,7 @@ namespace PhoenixCards.GUI
                     // and images are appended in row order so row i ends up at image index i.
                     MemoryStream ms = new MemoryStream((byte[])rw["thumb"]);
                     Bitmap bmp = (Bitmap)Image.FromStream(ms, true, false);
-                    vFrame.lv_Thumb.LargeImageList.Images.Add(bmp);
+                    vImageList.Images.Add(bmp);
                 }
 
                 UpdateGui = new UpdateGuiHandler(RefreshGui);
@@ -152,6 +153,7 @@ namespace PhoenixCards.GUI
         {
             try
             {
+                vFrame.lv_Thumb.LargeImageList = vImageList;
                 for (int i = 0; i < vDSPics.Tables[0].Rows.Count; i++)
                 {
                     // Items[i] is the item just added only when the list view held no items

@@ -377,7 +377,7 @@ namespace PhoenixCards.GUI
 				{
 					try
 					{
-						this.UpdateCards();
+						e.Cancel = !this.UpdateCards();
 					}
 					catch(PhoenixDLL.Class.Exceptions.NotSelectedException ex)
 					{
@@ -612,7 +612,7 @@ namespace PhoenixCards.GUI
 			
 			else
 			{
-				if(this.lv_Thumb.SelectedItems[0] != null)
+				if(this.lv_Thumb.SelectedItems.Count > 0)
 				{
 					string _Remarks = this.tb_Remarks.Text.Replace("\"", "\"\"");
 					this.SqlManager.ExecuteNonQuery("UPDATE Photo SET Remarques = \""+_Remarks+"\" WHERE id_Photo = "+this.lv_Thumb.SelectedItems[0].Text);
@@ -661,7 +661,9 @@ namespace PhoenixCards.GUI
 						this.SqlManager.Parameters.Add("[_Pic]",OleDbType.Binary).Value = vMemoryStream.ToArray();
 						this.tspb_ProgressBar.PerformStep();
 
+						Image _Source = img;
 						img = Utils.ImageProcessing.ImageResizer.Resize((Bitmap)img , 10);
+						_Source.Dispose();
 						vMemoryStream = new MemoryStream();
 						img.Save(vMemoryStream,System.Drawing.Imaging.ImageFormat.Jpeg);
 
@@ -1355,6 +1357,7 @@ namespace PhoenixCards.GUI
 			catch(Exception ex)
 			{
 				Log.Instance.Write(ex,this,LogType.Error);
+				return;
 			}
 
 			this.tssl_Debt.Text = "Dette : "+this.vTimeCardManager.PatientManager.Debt+" "+Options.Instance.MoneySign;

@@ -112,10 +112,10 @@ namespace PhoenixCards.GUI
                     MessageBox.Show("Veuillez entrer une valeur numérique pour le prix de l'honoraire!", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                // Recomputing before relocking turns Pay back on only if the payment parses.
+                // Relocking before recomputing turns Pay back on only if the payment parses.
+                tb_Honoraire.ReadOnly = true;
                 CalculateDebt();
                 btn_Modify.Text = "Modifier";
-                tb_Honoraire.ReadOnly = true;
                 btn_NotPay.Enabled = true;
             }
         }
@@ -159,12 +159,12 @@ namespace PhoenixCards.GUI
 
             vSelectedMeeting.Update();
 
-            // Once the patient's debt reaches zero, every RendezVous row for the patient is marked
-            // paid and attended, not just the selected one.
+            // Once the patient's debt reaches zero, every attended RendezVous row for the patient
+            // is marked paid, not just the selected one; missed and coming meetings are left alone.
             if (vTimeCardManager.PatientManager.Debt == 0f)
             {
                 OleDbSql oSql = new OleDbSql(Options.Instance.Path);
-                oSql.SqlQuery = "UPDATE RendezVous SET a_paye = TRUE, came_to_rdv = TRUE WHERE id_patient = " + vTimeCardManager.PatientManager.IDPatient + ";";
+                oSql.SqlQuery = "UPDATE RendezVous SET a_paye = TRUE WHERE came_to_rdv = TRUE AND id_patient = " + vTimeCardManager.PatientManager.IDPatient + ";";
                 oSql.ExecuteNonQuery();
             }
 
@@ -221,10 +221,10 @@ namespace PhoenixCards.GUI
             if (Result == System.Windows.Forms.DialogResult.No)
                 return;
 
-            // The query is built here but runs only after the debt is saved, and it marks all of
-            // the patient's rows paid and not attended.
+            // The query is built here but runs only after the debt is saved: the patient came and
+            // owes the fee, so only the selected meeting is marked attended, and stays unpaid.
             OleDbSql oSql = new OleDbSql(Options.Instance.Path);
-            oSql.SqlQuery = "UPDATE RendezVous SET a_paye = TRUE,came_to_rdv = FALSE WHERE id_patient = " + vTimeCardManager.PatientManager.IDPatient + ";";
+            oSql.SqlQuery = "UPDATE RendezVous SET a_paye = FALSE,came_to_rdv = TRUE WHERE id_rdv = " + vSelectedMeeting.IDMeeting + ";";
            
             vTimeCardManager.PatientManager.AddDebt(hon);
             vTimeCardManager.PatientManager.Update();
@@ -239,7 +239,7 @@ namespace PhoenixCards.GUI
         {
             // Items are the MeetingManager objects bound in MeetingSelected, and the label shows
             // their text form.
-            vSelectedMeeting = (MeetingManager)lb_Meetings.Items[lb_Meetings.SelectedIndex];
+            vSelectedMeeting = (MeetingManager)lb_Meetings.SelectedItem;
             if (vSelectedMeeting != null)
                 lbl_Selected.Text = "Sélectionné:\r\n" + vSelectedMeeting;
             else
@@ -267,7 +267,7 @@ namespace PhoenixCards.GUI
         /// <summary>
         /// A fee that fails to parse counts as 0. With a fee of 50, a payment of 20 shows "Dette:
         /// 30" on green, and 70 shows -20 on red, which Click_Pay refuses. Pay is enabled whenever
-        /// the payment parses.
+        /// the payment parses and the fee is not being modified.
         /// </summary>
         private void CalculateDebt()
         {
@@ -277,7 +277,7 @@ namespace PhoenixCards.GUI
             int pai;
             if (int.TryParse(tb_Payment.Text, out pai))
             {
-                btn_Pay.Enabled = true;
+                btn_Pay.Enabled = tb_Honoraire.ReadOnly;
                 tssl_Debt.Text = "Dette: " + (hon - pai) + " " + Options.Instance.MoneySign;
 
                 if (hon - pai >= 0)

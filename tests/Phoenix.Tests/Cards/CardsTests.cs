@@ -103,6 +103,13 @@ namespace Phoenix.Tests.Cards
             C<RichTextBox>("tb_FicheMed").Text = "B2";
             Assert.Equal(new[] { "Voulez-vous sauver les modifications réalisées?" }, Ui.Run(() => Ui.Fire(m, "OnFormClosing", closing), Ui.Say(DialogResult.Cancel)));
             Assert.True(closing.Cancel);
+
+            // a save that fails on closing keeps the form open
+            closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            File.Move(Options.Instance.Path, Options.Instance.Path + ".away");
+            try { Assert.Equal(new[] { "Voulez-vous sauver les modifications réalisées?", "Une erreur est survenue lors de la mise à jour des fiches médicales!" }, Ui.Run(() => Ui.Fire(m, "OnFormClosing", closing), Ui.Say(DialogResult.Yes), Ui.Say(DialogResult.OK))); }
+            finally { File.Move(Options.Instance.Path + ".away", Options.Instance.Path); }
+            Assert.True(closing.Cancel);
         }
 
         [Fact]
@@ -256,10 +263,24 @@ namespace Phoenix.Tests.Cards
         {
             int id = Patient("Dupont");
             int rdv = Meeting(id, DateTime.Today.AddHours(12));
-            Today(f => { Ui.Get<TextBox>(f, "tb_Payment").Text = "50"; Ui.Click(f, "btn_Pay"); }, Ui.Say(DialogResult.Yes));
+            int missed = Meeting(id, DateTime.Today.AddDays(-7).AddHours(10)), next = Meeting(id, DateTime.Today.AddDays(7).AddHours(10));
+            Today(f =>
+            {
+                // a cleared selection turns Pay off
+                ListBox meetings = Ui.Get<ListBox>(f, "lb_Meetings");
+                Ui.Get<TextBox>(f, "tb_Payment").Text = "5";
+                meetings.SelectedIndex = -1;
+                Assert.False(Ui.Get<Button>(f, "btn_Pay").Enabled);
+                meetings.SelectedIndex = 0;
+                Ui.Get<TextBox>(f, "tb_Payment").Text = "50";
+                Ui.Click(f, "btn_Pay");
+            }, Ui.Say(DialogResult.Yes));
             DataRow r = Db.Row("SELECT came_to_rdv, a_paye FROM RendezVous WHERE id_rdv = ?", rdv);
             Assert.True((bool)r[0] && (bool)r[1]);
             Assert.False(C<ToolStripButton>("tsb_Today").Available);
+            // the missed meeting and the next one are neither attended nor paid
+            foreach (int other in new[] { missed, next })
+                Assert.Equal(new object[] { false, false }, Db.Row("SELECT came_to_rdv, a_paye FROM RendezVous WHERE id_rdv = ?", other).ItemArray);
         }
 
         [Fact]
@@ -287,11 +308,14 @@ namespace Phoenix.Tests.Cards
         {
             int id = Patient("Dupont");
             int rdv = Meeting(id, DateTime.Today.AddHours(12));
+            int past = Meeting(id, DateTime.Today.AddDays(-7).AddHours(10), came: true, payed: true);
             Today(f => Ui.Click(f, "btn_NotPay"), Ui.Say(DialogResult.Yes));
             Assert.Equal(50, Convert.ToInt32(Value("SELECT Dette_Patient FROM Patient WHERE id_Patient = ?", id)));
+            // the patient came and owes the fee; his past meeting keeps its attendance
             DataRow r = Db.Row("SELECT came_to_rdv, a_paye FROM RendezVous WHERE id_rdv = ?", rdv);
-            Assert.False((bool)r[0]);
-            Assert.True((bool)r[1]);
+            Assert.True((bool)r[0]);
+            Assert.False((bool)r[1]);
+            Assert.Equal(new object[] { true, true }, Db.Row("SELECT came_to_rdv, a_paye FROM RendezVous WHERE id_rdv = ?", past).ItemArray);
         }
 
         [Fact]
@@ -452,6 +476,9 @@ namespace Phoenix.Tests.Cards
             ListView thumbs = Thumbs();
             thumbs.Items[0].Selected = true;
             Ui.Click(m, "btn_PicModify");
+            thumbs.Items[0].Selected = false;
+            Ui.Click(m, "btn_PicModify");
+            thumbs.Items[0].Selected = true;
             C<TextBox>("tb_Remarks").Text = "Genou";
             Ui.Click(m, "btn_PicModify");
             Assert.Equal("Genou", Value("SELECT Remarques FROM Photo WHERE id_photo = ?", photo));
