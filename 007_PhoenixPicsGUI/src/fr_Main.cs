@@ -46,6 +46,8 @@ namespace PhoenixPics.GUI
             try
             {
                 //On reset le patient en cours.
+                pat = new PatientManager();
+                RefreshPics();
                 pb_Picture.Image = null;
                 stl_NomPatient.Text = "Aucun patient";
                 //On instancie le form de recherche dedie
@@ -138,9 +140,11 @@ namespace PhoenixPics.GUI
                         tspb_ProgressBar.PerformStep();
                         //Redimension de l'image et sauvegarde du thumb en binaire
                         Image Thumb = Utils.ImageProcessing.ImageResizer.Resize(orgImage, 10);
+                        orgImage.Dispose();
                         photoStream.SetLength(0);
                         Thumb.Save(photoStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                         SqlManager.Parameters.Add("[_Thumb]", OleDbType.Binary).Value = photoStream.ToArray();
+                        photoStream.Dispose();
                         //Incremente la valeur du progressbar car on a sauveg une image
                         tspb_ProgressBar.PerformStep();
                         //Reinitialisation de la variable des remarques
@@ -235,8 +239,11 @@ namespace PhoenixPics.GUI
                 SqlManager.SqlQuery = @"SELECT * FROM photo WHERE id_photo = " + int.Parse(lv_Thumb.SelectedItems[0].Text);
                 DataSet ds = new DataSet();
                 SqlManager.ExecuteSql(ref ds);
-                //On l'affiche
+                //On l'affiche (et on libere la precedente)
+                Image old = pb_Picture.Image;
                 pb_Picture.Image = new Bitmap(new MemoryStream((byte[])ds.Tables[0].Rows[0]["BinPic"]));
+                if (old != null)
+                    old.Dispose();
                 //On somme les remarques
                 tb_Remarks.Text = (string)ds.Tables[0].Rows[0]["Remarques"];
                 //On active les possibilites de la photo
@@ -276,7 +283,7 @@ namespace PhoenixPics.GUI
                 btn_Modify.Text = "Modifier";
                 return;
             }
-            if (lv_Thumb.SelectedItems[0] != null)
+            if (lv_Thumb.SelectedItems.Count > 0)
             {
                 SqlManager.ExecuteNonQuery(@"UPDATE Photo SET Remarques = """ + tb_Remarks.Text.Replace("\"", "\"\"") + @""" WHERE id_Photo = " + int.Parse(lv_Thumb.SelectedItems[0].Text));
                 tb_Remarks.ReadOnly = true;
@@ -353,8 +360,11 @@ namespace PhoenixPics.GUI
                 SqlManager.SqlQuery = @"SELECT * FROM photo WHERE id_photo = " + int.Parse(lv_Thumb.SelectedItems[0].Text);
                 DataSet ds = new DataSet();
                 SqlManager.ExecuteSql(ref ds);
-                //On l'affiche
+                //On l'affiche (et on libere la precedente)
+                Image old = pb_Picture.Image;
                 pb_Picture.Image = new Bitmap(new MemoryStream((byte[])ds.Tables[0].Rows[0]["BinPic"]));
+                if (old != null)
+                    old.Dispose();
                 //On somme les remarques
                 tb_Remarks.Text = (string)ds.Tables[0].Rows[0]["Remarques"];
                 //On active les possibilites de la photo

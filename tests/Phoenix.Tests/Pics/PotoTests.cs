@@ -60,6 +60,11 @@ namespace Phoenix.Tests.Pics
                 Assert.StartsWith("fr_FullScreenPicture", Run(() => Call(f, "DoubleClick_PictureBox"))[0]);
 
                 Call(f, "Click_Modify");
+                f.lv_Thumb.Items[0].Selected = false;
+                Application.DoEvents();
+                Call(f, "Click_Modify"); // no photo selected: nothing to save
+                f.lv_Thumb.Items[0].Selected = true;
+                Application.DoEvents();
                 Get<TextBox>(f, "tb_Remarks").Text = "genou \"droit\"";
                 Call(f, "Click_Modify");
                 Assert.Equal("genou \"droit\"", Scalar("SELECT Remarques FROM Photo"));
