@@ -61,6 +61,7 @@ namespace PhoenixStatistics.Class
             catch (Exception Exc)
             {
                 Log.Instance.Write(Exc.Message, this, LogType.Inconsistency);
+                SqlManager.Close();
                 throw;
             }
         }

@@ -48,6 +48,7 @@ namespace PhoenixStatistics.GUI
                 Size = new Size(Size.Width,600)
             };
             DialogResult DResult = Modify.ShowDialog();
+            Modify.Dispose();
             if (DResult == DialogResult.OK)
             {
                 RefreshOlderThan();
@@ -65,7 +66,8 @@ namespace PhoenixStatistics.GUI
                 DataGridView.HitTestInfo Info = dgv_Age.HitTest(e.X, e.Y);
                 if (Info.RowIndex > -1)
                 {
-                    dgv_Age.SelectedRows[0].Selected = false;
+                    if (dgv_Age.SelectedRows.Count > 0)
+                        dgv_Age.SelectedRows[0].Selected = false;
                     dgv_Age.Rows[Info.RowIndex].Selected = true;
                 }
             }

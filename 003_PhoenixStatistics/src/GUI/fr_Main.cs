@@ -63,6 +63,7 @@ namespace PhoenixStatistics.GUI
             fr_About frmAbout = new fr_About();
 
             frmAbout.ShowDialog();
+            frmAbout.Dispose();
         }
 
         /// <summary>
@@ -86,6 +87,7 @@ namespace PhoenixStatistics.GUI
                     Application.Restart();
                 }
             }
+            frmAgeCorrector.Dispose();
         }
 
         /// <summary>
@@ -139,6 +141,7 @@ namespace PhoenixStatistics.GUI
             fr_About frmAbout = new fr_About();
 
             frmAbout.ShowDialog();
+            frmAbout.Dispose();
         }
 
         /// <summary>
@@ -268,8 +271,8 @@ namespace PhoenixStatistics.GUI
 
                 // Calculate the Axis Scale Ranges
                 zgc_Sex.AxisChange();
-                zgc_Sex.Invalidate();
             }
+            zgc_Sex.Invalidate();
         }
 
         /// <summary>

@@ -92,6 +92,7 @@ namespace Phoenix.Tests.Statistics
             fr_Main f = Ui.Show(new fr_Main());
             string[] found = null;
             int edited = 0;
+            Exception rightClick = null;
             var seen = FormDriver.Run(() => FormDriver.Get<ToolStripButton>(f, "tsb_AgeCorrection").PerformClick(), d =>
             {
                 if (d is fr_PatientManager)
@@ -102,11 +103,17 @@ namespace Phoenix.Tests.Statistics
                 }
                 FormDriver.Get<NumericUpDown>(d, "nud_Age").Value = 45;
                 FormDriver.Get<Button>(d, "btn_Seek").PerformClick();
-                found = FormDriver.Column<string>(FormDriver.Get<DataGridView>(d, "dgv_Age"), "Nom");
+                DataGridView dgv = FormDriver.Get<DataGridView>(d, "dgv_Age");
+                found = FormDriver.Column<string>(dgv, "Nom");
+                dgv.ClearSelection(); // a right-click on the row selects it, none being selected
+                var cell = dgv.GetCellDisplayRectangle(dgv.Columns["Nom"].Index, 0, false);
+                rightClick = Record.Exception(() => typeof(fr_AgeCorrector).GetMethod("Event_DGV_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(d, new object[] { dgv, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
                 FormDriver.Get<ToolStripMenuItem>(d, "tsMenu_ModifyOlder").PerformClick();
                 d.Close();
             });
             Assert.Equal(new[] { "Dupont" }, found);
+            Assert.Null(rightClick);
             Assert.Equal(man, edited);
             Assert.Contains(seen, s => s.Contains("redémarrer"));
             f.Close();
