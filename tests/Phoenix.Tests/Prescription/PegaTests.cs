@@ -112,8 +112,7 @@ namespace Phoenix.Tests.Prescription
                 // A right-click on the row while none is selected selects it.
                 dgv.ClearSelection();
                 System.Drawing.Rectangle row = dgv.GetRowDisplayRectangle(0, false);
-                typeof(fr_Main).GetMethod("Event_DGV_MouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(f, new object[] { dgv, new MouseEventArgs(MouseButtons.Right, 1, row.X + 5, row.Y + row.Height / 2, 0) });
+                Cards.Ui.Fire(f, "Event_DGV_MouseDown", dgv, new MouseEventArgs(MouseButtons.Right, 1, row.X + 5, row.Y + row.Height / 2, 0));
                 Assert.True(dgv.Rows[0].Selected);
                 dgv.Rows[0].Selected = true;
                 Run(() => Call(f, "MenuClick_ModificationPrescription"), m =>

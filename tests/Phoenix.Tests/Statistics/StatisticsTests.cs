@@ -107,8 +107,7 @@ namespace Phoenix.Tests.Statistics
                 found = FormDriver.Column<string>(dgv, "Nom");
                 dgv.ClearSelection(); // a right-click on the row selects it, none being selected
                 var cell = dgv.GetCellDisplayRectangle(dgv.Columns["Nom"].Index, 0, false);
-                rightClick = Record.Exception(() => typeof(fr_AgeCorrector).GetMethod("Event_DGV_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(d, new object[] { dgv, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) }));
+                rightClick = Record.Exception(() => Cards.Ui.Fire(d, "Event_DGV_MouseDown", dgv, new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0)));
                 FormDriver.Get<ToolStripMenuItem>(d, "tsMenu_ModifyOlder").PerformClick();
                 d.Close();
             });
