@@ -1,6 +1,7 @@
 /*
  * Stand-in for Microsoft Word's automation API (Microsoft.Office.Interop.Word), which needs Word
- * itself. Only the members the suite calls (001 GUI/fr_Main.cs, 004 GUI/fr_Prescriptions.cs).
+ * itself. Only the members the suite calls (PhoenixPrescription/src/GUI/fr_Main.cs,
+ * PhoenixCards/src/GUI/fr_Prescriptions.cs).
  * Documents.Add gives, whatever the template, a document with the form fields "Date", "Header"
  * and "Patient" and the bookmark "Prescription" (the names of the suite's Prescription.dot);
  * an unknown name throws as Word does. Range.Paste takes the RTF on the clipboard. While the
