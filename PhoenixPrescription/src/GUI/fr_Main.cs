@@ -224,7 +224,6 @@ namespace PhoenixPrescription.GUI
                 return;
             }
             int index = this.dgv_Prescription.SelectedRows[0].Index;
-            PrescriptionManager manager = this.vPrescriptionList[index];
             DialogResult DR = MessageBox.Show("Voulez-vous supprimer cette prescription?\r\n" + this.vPrescriptionList[index].ToString(),
                 "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (DR == DialogResult.Yes)
