@@ -178,8 +178,8 @@ namespace PhoenixPrescription.GUI
             this.lbl_Medicament.Text = "";
             this.btn_Accepter.Enabled = false;
             this.tsMenu_AddPrescription.Enabled = false;
-            int x = CountPrescriptions(vPatientManager);
-            lbl_Prescriptions.Text = "Total des prescriptions: " + x;
+            int cpt = CountPrescriptions(vPatientManager);
+            lbl_Prescriptions.Text = "Total des prescriptions: " + cpt;
         }
         private void MenuClick_PrintPreview(object sender, EventArgs e)
         {
@@ -241,8 +241,8 @@ namespace PhoenixPrescription.GUI
                 this.dgv_Prescription.Columns["DrugsManager"].DisplayIndex = 0;
                 this.dgv_Prescription.Columns["Remark"].Visible = true;
                 this.dgv_Prescription.Columns["Remark"].DisplayIndex = 1;
-                int x = CountPrescriptions(vPatientManager);
-                lbl_Prescriptions.Text = "Total des prescriptions: " + x;
+                int cpt = CountPrescriptions(vPatientManager);
+                lbl_Prescriptions.Text = "Total des prescriptions: " + cpt;
             }
         }
         private void MenuClick_APropos(object sender, EventArgs e)
