@@ -97,10 +97,10 @@ namespace PhoenixUserManager.GUI
             try
             {
                 string vErrorMessage = "Veuillez:";
-                // vCancelled stays true while both fields are filled and turns false at the first
+                // vFieldsFilled stays true while both fields are filled and turns false at the first
                 // empty one; for example, with both empty the box shows "Veuillez:" followed by
                 // two lines.
-                bool vCancelled = true;
+                bool vFieldsFilled = true;
 
                 // A UserID of -1 ends the click with no message.
                 if (vUserManager.UserID == -1)
@@ -108,16 +108,16 @@ namespace PhoenixUserManager.GUI
 
                 if (tb_Title.Text == "")
                 {
-                    vCancelled = false;
+                    vFieldsFilled = false;
                     vErrorMessage += "\r\nAjouter un titre au rapport";
                 }
                 if (tb_Message.Text == "")
                 {
-                    vCancelled = false;
+                    vFieldsFilled = false;
                     vErrorMessage += "\r\nAjouter un message au rapport";
                 }
 
-                if (vCancelled == false)
+                if (vFieldsFilled == false)
                 {
                     MessageBox.Show(vErrorMessage, "Attention", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
