@@ -727,7 +727,6 @@ namespace PhoenixUserManager.Class
         public DataSet GetLogs()
         {
             DataSet RetVal = new DataSet();
-            string Sqlquery;
 
             try
             {
@@ -736,8 +735,7 @@ namespace PhoenixUserManager.Class
                     throw new ArgumentException("No user are set in the UserManager!");
 
                 // Sets the query.
-                Sqlquery = "SELECT * FROM Log WHERE IDUser = " + this.vUserID + ";";
-                this.SqlManager.SqlQuery = Sqlquery;
+                this.SqlManager.SqlQuery = "SELECT * FROM Log WHERE IDUser = " + this.vUserID + ";";
 
                 // Executes them.
                 this.SqlManager.ExecuteSql(ref RetVal);
