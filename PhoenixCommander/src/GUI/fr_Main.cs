@@ -80,7 +80,7 @@ namespace PhoenixCommander.GUI
         public fr_Main()
         {
             InitializeComponent();
-            Options.Instance.OptionChanged += ((Event_OptionChanged));
+            Options.Instance.OptionChanged += Event_OptionChanged;
             SetupDeck();
         }
         /// <summary>
