@@ -912,7 +912,7 @@ namespace PhoenixCards.GUI
 		{
 			PhoenixDLL.GUI.Seekers.fr_MutuelleSeeker _Seeker = new PhoenixDLL.GUI.Seekers.fr_MutuelleSeeker();
 			_Seeker.Text = "Recherche d'une mutuelle...";
-			_Seeker.btn_AddReputation.Visible = false;
+			_Seeker.btn_AddMutuelle.Visible = false;
 			
 			DialogResult _Result = _Seeker.ShowDialog();
 			
@@ -996,7 +996,7 @@ namespace PhoenixCards.GUI
 			
 			PhoenixDLL.GUI.Seekers.fr_DrugsTypeSeeker _Seeker = new PhoenixDLL.GUI.Seekers.fr_DrugsTypeSeeker();
 			_Seeker.Text = "Recherche d'un type de médicament...";
-			_Seeker.btn_AddReputation.Visible = false;
+			_Seeker.btn_AddDrugsType.Visible = false;
 			
 			DialogResult _Result = _Seeker.ShowDialog();
 			

@@ -464,7 +464,7 @@ namespace PhoenixPrescription.GUI
             PhoenixDLL.GUI.Seekers.fr_MutuelleSeeker fr_Seeker;
             fr_Seeker = new fr_MutuelleSeeker();
             fr_Seeker.Text = "Recherche d'une mutuelle...";
-            fr_Seeker.btn_AddReputation.Visible = false;
+            fr_Seeker.btn_AddMutuelle.Visible = false;
             DialogResult DR = fr_Seeker.ShowDialog();
             if (DR == DialogResult.OK)
             {

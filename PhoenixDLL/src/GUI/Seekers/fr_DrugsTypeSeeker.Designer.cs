@@ -10,19 +10,19 @@ namespace PhoenixDLL.GUI.Seekers
         /// </summary>
         private void InitializeComponent()
         {
-            this.btn_AddReputation = new System.Windows.Forms.Button();
+            this.btn_AddDrugsType = new System.Windows.Forms.Button();
             this.flp_Buttons.SuspendLayout();
             this.SuspendLayout();
             // 
-            // btn_AddReputation
+            // btn_AddDrugsType
             // 
-            this.btn_AddReputation.AutoSize = true;
-            this.btn_AddReputation.Name = "btn_AddReputation";
-            this.btn_AddReputation.TabIndex = 2;
-            this.btn_AddReputation.Text = "Ajouter...";
-            this.btn_AddReputation.UseVisualStyleBackColor = true;
-            this.btn_AddReputation.Click += new System.EventHandler(this.Click_Add);
-            this.flp_Buttons.Controls.Add(this.btn_AddReputation);
+            this.btn_AddDrugsType.AutoSize = true;
+            this.btn_AddDrugsType.Name = "btn_AddDrugsType";
+            this.btn_AddDrugsType.TabIndex = 2;
+            this.btn_AddDrugsType.Text = "Ajouter...";
+            this.btn_AddDrugsType.UseVisualStyleBackColor = true;
+            this.btn_AddDrugsType.Click += new System.EventHandler(this.Click_Add);
+            this.flp_Buttons.Controls.Add(this.btn_AddDrugsType);
             // 
             // fr_DrugsTypeSeeker
             // 
@@ -36,6 +36,6 @@ namespace PhoenixDLL.GUI.Seekers
 
         #endregion
 
-        public System.Windows.Forms.Button btn_AddReputation;
+        public System.Windows.Forms.Button btn_AddDrugsType;
     }
 }
