@@ -111,7 +111,7 @@ namespace PhoenixAgenda.GUI
 
                 if (th_Filler != null && !th_Filler.IsAlive)
                 {
-                    ThreadHandle temp = new ThreadHandle(value, this as fr_AddMeeting);
+                    ThreadHandle temp = new ThreadHandle(value, this);
                     th_Filler = new Thread(new ThreadStart(temp.ProcessOnID));
                     th_Filler.Name = "Data Base Thread";
                     th_Filler.Start();
@@ -120,7 +120,7 @@ namespace PhoenixAgenda.GUI
                 {
                     if (th_Filler != null)
                         th_Filler.Abort();
-                    ThreadHandle temp = new ThreadHandle(value, this as fr_AddMeeting);
+                    ThreadHandle temp = new ThreadHandle(value, this);
                     th_Filler = new Thread(new ThreadStart(temp.ProcessOnID));
                     th_Filler.Name = "Data Base Thread";
                     th_Filler.Start();
@@ -385,7 +385,7 @@ namespace PhoenixAgenda.GUI
                 tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
                 if (th_Filler != null && !th_Filler.IsAlive)
                 {
-                    ThreadHandle temp = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this as fr_AddMeeting);
+                    ThreadHandle temp = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
                     th_Filler = new Thread(new ThreadStart(temp.ProcessOnName));
                     th_Filler.Name = "DataBase Thread";
                     th_Filler.Start();
@@ -394,7 +394,7 @@ namespace PhoenixAgenda.GUI
                 {
                     if (th_Filler != null)
                         th_Filler.Abort();
-                    ThreadHandle temp = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this as fr_AddMeeting);
+                    ThreadHandle temp = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
                     th_Filler = new Thread(new ThreadStart(temp.ProcessOnName));
                     th_Filler.Name = "DataBase Thread";
                     th_Filler.Start();
