@@ -111,8 +111,8 @@ namespace PhoenixAgenda.GUI
 
                 if (th_Filler != null && !th_Filler.IsAlive)
                 {
-                    ThreadHandle temp = new ThreadHandle(value, this);
-                    th_Filler = new Thread(new ThreadStart(temp.ProcessOnID));
+                    ThreadHandle search = new ThreadHandle(value, this);
+                    th_Filler = new Thread(new ThreadStart(search.ProcessOnID));
                     th_Filler.Name = "Data Base Thread";
                     th_Filler.Start();
                 }
@@ -120,8 +120,8 @@ namespace PhoenixAgenda.GUI
                 {
                     if (th_Filler != null)
                         th_Filler.Abort();
-                    ThreadHandle temp = new ThreadHandle(value, this);
-                    th_Filler = new Thread(new ThreadStart(temp.ProcessOnID));
+                    ThreadHandle search = new ThreadHandle(value, this);
+                    th_Filler = new Thread(new ThreadStart(search.ProcessOnID));
                     th_Filler.Name = "Data Base Thread";
                     th_Filler.Start();
                 }
@@ -385,8 +385,8 @@ namespace PhoenixAgenda.GUI
                 tsPB_ProgressBar.Style = ProgressBarStyle.Marquee;
                 if (th_Filler != null && !th_Filler.IsAlive)
                 {
-                    ThreadHandle temp = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
-                    th_Filler = new Thread(new ThreadStart(temp.ProcessOnName));
+                    ThreadHandle search = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
+                    th_Filler = new Thread(new ThreadStart(search.ProcessOnName));
                     th_Filler.Name = "DataBase Thread";
                     th_Filler.Start();
                 }
@@ -394,8 +394,8 @@ namespace PhoenixAgenda.GUI
                 {
                     if (th_Filler != null)
                         th_Filler.Abort();
-                    ThreadHandle temp = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
-                    th_Filler = new Thread(new ThreadStart(temp.ProcessOnName));
+                    ThreadHandle search = new ThreadHandle(tb_Nom.Text, tb_Prenom.Text, this);
+                    th_Filler = new Thread(new ThreadStart(search.ProcessOnName));
                     th_Filler.Name = "DataBase Thread";
                     th_Filler.Start();
                 }
