@@ -208,8 +208,7 @@ namespace PhoenixPics.GUI
                 if (e.Index >= 0 && il_ThumbList.Images.Count > e.Index)
                 {
                     //Affichage
-                    Point X = e.Bounds.Location;
-                    il_ThumbList.Draw(e.Graphics, X, e.Index);
+                    il_ThumbList.Draw(e.Graphics, e.Bounds.Location, e.Index);
                 }
             }
             catch (Exception ex)
