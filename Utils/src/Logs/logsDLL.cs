@@ -196,21 +196,21 @@ namespace Utils.Logs
 			{
 				// Collects distinct calendar days in the order they first appear. Entries from the
 				// morning and evening of one day plus one entry from the next day give two dates.
-				List<DateTime> o = new List<DateTime>();
+				List<DateTime> dates = new List<DateTime>();
 				DateTime tmpDate;
 
 				foreach (LogRow lr in List)
 				{
 					// Drops the time of day so that entries from the same day compare equal.
 					tmpDate = new DateTime(lr.Date.Year, lr.Date.Month, lr.Date.Day);
-					if (!o.Contains(tmpDate))
-						o.Add(tmpDate);
+					if (!dates.Contains(tmpDate))
+						dates.Add(tmpDate);
 				}
 				{
-					DateTime[] dArr = new DateTime[o.Count];
+					DateTime[] dArr = new DateTime[dates.Count];
 
 					for (int i = 0; i < dArr.Length; i++)
-						dArr[i] = o[i];
+						dArr[i] = dates[i];
 
 					return dArr;
 				}
