@@ -129,7 +129,6 @@ public class ListenerNetworkThread
 				{
 					if(vClient != null && vClient.Connected)
 					{
-						int m = vClient.ReceiveBufferSize;
 						NetworkStream ns = new NetworkStream(vClient);
 						if(ns.DataAvailable)
 						{
