@@ -858,7 +858,7 @@ namespace Utils.Logs
 		{
 			// Returns the set itself, its cursor put back before the first entry.
 			Reset();
-			return (IEnumerator)this;
+			return this;
 		}
 		#endregion IEnumerator Members
 
