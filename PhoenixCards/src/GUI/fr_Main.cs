@@ -369,11 +369,11 @@ namespace PhoenixCards.GUI
 			
 			if(this.vIsSaved == false && this.vPatientManager != null)
 			{
-				DialogResult yout = MessageBox.Show("Voulez-vous sauver les modifications réalisées?",
+				DialogResult _Result = MessageBox.Show("Voulez-vous sauver les modifications réalisées?",
 				                          "Attention",
 				                          MessageBoxButtons.YesNoCancel,
 				                          MessageBoxIcon.Warning);
-				if(yout == System.Windows.Forms.DialogResult.Yes)
+				if(_Result == System.Windows.Forms.DialogResult.Yes)
 				{
 					try
 					{
@@ -386,7 +386,7 @@ namespace PhoenixCards.GUI
 					}
 				}
 				
-				else if(yout == System.Windows.Forms.DialogResult.Cancel)
+				else if(_Result == System.Windows.Forms.DialogResult.Cancel)
 				{
 					e.Cancel = true;
 				}
@@ -578,11 +578,11 @@ namespace PhoenixCards.GUI
 		{
 			try
 			{
-				DialogResult yout = MessageBox.Show("Voulez-vous supprimer cette photo?",
+				DialogResult _Result = MessageBox.Show("Voulez-vous supprimer cette photo?",
                                                     "Question",
                                                     MessageBoxButtons.YesNo,
                                                     MessageBoxIcon.Question);
-				if(yout == System.Windows.Forms.DialogResult.Yes)
+				if(_Result == System.Windows.Forms.DialogResult.Yes)
 				{
 					this.SqlManager.ExecuteNonQuery("DELETE * FROM Photo WHERE id_Photo = "+this.lv_Thumb.SelectedItems[0].Text);
 					
@@ -646,7 +646,7 @@ namespace PhoenixCards.GUI
 					
 				try
 				{
-					foreach(string Status in ofd_PicturesSelection.FileNames)
+					foreach(string FileName in ofd_PicturesSelection.FileNames)
 					{
 						MemoryStream vMemoryStream = new MemoryStream();
 
@@ -655,7 +655,7 @@ namespace PhoenixCards.GUI
 						this.SqlManager.Parameters.Add("[_ID]",OleDbType.Integer).Value = this.vPatientManager.IDPatient;
 						this.tspb_ProgressBar.PerformStep();
 
-						Image img = new Bitmap(Status);
+						Image img = new Bitmap(FileName);
 						img.Save(vMemoryStream,System.Drawing.Imaging.ImageFormat.Jpeg);
 
 						this.SqlManager.Parameters.Add("[_Pic]",OleDbType.Binary).Value = vMemoryStream.ToArray();
@@ -722,12 +722,12 @@ namespace PhoenixCards.GUI
 
 				this.SqlManager.SqlQuery = "SELECT * FROM photo WHERE id_photo = "+this.lv_Thumb.SelectedItems[0].Text;
 
-				DataSet vDataSetConnaissanceType = new DataSet();
-				this.SqlManager.ExecuteSql(ref vDataSetConnaissanceType);
+				DataSet vDataSetPhoto = new DataSet();
+				this.SqlManager.ExecuteSql(ref vDataSetPhoto);
 				
 				
-				this.pb_Picture.Image = new Bitmap(new MemoryStream((byte[])vDataSetConnaissanceType.Tables[0].Rows[0]["BinPic"]));
-				this.tb_Remarks.Text = (string)vDataSetConnaissanceType.Tables[0].Rows[0]["Remarques"];
+				this.pb_Picture.Image = new Bitmap(new MemoryStream((byte[])vDataSetPhoto.Tables[0].Rows[0]["BinPic"]));
+				this.tb_Remarks.Text = (string)vDataSetPhoto.Tables[0].Rows[0]["Remarques"];
 				
 				this.btn_PicDel.Enabled = true;
 				this.btn_PicModify.Enabled = true;
