@@ -135,7 +135,7 @@ namespace PhoenixCards.GUI
             this.btn_Modify.TabIndex = 1;
             this.btn_Modify.Text = "Modifier";
             this.btn_Modify.UseVisualStyleBackColor = true;
-            this.btn_Modify.Click += new System.EventHandler(this.Click_Modify_Emeritus);
+            this.btn_Modify.Click += new System.EventHandler(this.Click_Modify_Honoraire);
             // 
             // tb_Honoraire
             // 

@@ -95,7 +95,7 @@ namespace PhoenixCards.GUI
         /// pay buttons. The second click validates: "45" is applied and the debt recomputed, while
         /// "45,5" warns and stays in edit mode.
         /// </summary>
-        private void Click_Modify_Emeritus(object sender, EventArgs e)
+        private void Click_Modify_Honoraire(object sender, EventArgs e)
         {
             if (tb_Honoraire.ReadOnly)
             {
