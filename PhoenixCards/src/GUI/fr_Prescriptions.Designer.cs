@@ -149,7 +149,7 @@ namespace PhoenixCards.GUI
             this.btn_Select.TabIndex = 5;
             this.btn_Select.Text = "Vider la sélection";
             this.btn_Select.UseVisualStyleBackColor = true;
-            this.btn_Select.Click += new System.EventHandler(this.Click_SelectionMode);
+            this.btn_Select.Click += new System.EventHandler(this.Click_ClearSelection);
             // 
             // tlp_Selection
             // 

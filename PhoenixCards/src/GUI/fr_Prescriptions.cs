@@ -106,7 +106,7 @@ namespace PhoenixCards.GUI
         /// </summary>
         /// <param name="sender">Emetteur de l'appel de la fonction.</param>
         /// <param name="e">Paramètres additionnels de l'émetteur.</param>
-        private void Click_SelectionMode(object sender, EventArgs e)
+        private void Click_ClearSelection(object sender, EventArgs e)
         {
             // Clearing the selection alone would leave dragged rows missing from the results, so
             // the search is rerun to rebind every matching prescription.
