@@ -15,7 +15,7 @@ namespace PhoenixCards.Class
 
         private PatientManager vPatientManager;
         private bool vHasRendezVous;
-        private ArrayList vMeetingManager = new ArrayList();
+        private ArrayList vMeetings = new ArrayList();
         private Utils.DataBase.OleDbSql SqlManager = new OleDbSql(PhoenixDLL.Class.Options.Instance.Path);
 
         #endregion Attributs
@@ -59,7 +59,7 @@ namespace PhoenixCards.Class
                     vRdv.Payed = (bool)vResult.Tables[0].Rows[i]["a_paye"];
                     vRdv.Start = (DateTime)vResult.Tables[0].Rows[i]["Debut"];
                     vRdv.Title = (string)vResult.Tables[0].Rows[i]["Titre"];
-                    vMeetingManager.Add(vRdv);
+                    vMeetings.Add(vRdv);
                 }
             }
             else
@@ -91,7 +91,7 @@ namespace PhoenixCards.Class
         /// </summary>
         public ArrayList Meetings
         {
-            get { return vMeetingManager; }
+            get { return vMeetings; }
         }
 
         /// <summary>
