@@ -1447,13 +1447,11 @@ namespace PhoenixCards.GUI
 
 			this.vPatientManager = _SelectedItem;
 
-			PhoenixDLL.GUI.Seekers.CardsInfo _Card = _CardsInfo;
-
 			this.vIsLoading = true;
-			this.tb_FicheMed.Text = _Card.Cards;
+			this.tb_FicheMed.Text = _CardsInfo.Cards;
 			this.vIsLoading = false;
 
-			this.vPreviousState[5] = _Card.Cards;
+			this.vPreviousState[5] = _CardsInfo.Cards;
 
 			this.UpdateAge ();
 

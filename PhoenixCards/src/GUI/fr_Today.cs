@@ -208,8 +208,7 @@ namespace PhoenixCards.GUI
             }
 
             int hon = 0;
-            bool success = Int32.TryParse(tb_Honoraire.Text, out hon);
-            if (!success)
+            if (!Int32.TryParse(tb_Honoraire.Text, out hon))
             {
                 MessageBox.Show("Les honoraires sont illisible!", "Erreur", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
