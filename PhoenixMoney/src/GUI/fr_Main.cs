@@ -14,7 +14,7 @@ namespace PhoenixMoney.GUI
     public partial class fr_Main : Form
     {
         private int vSelectedDebts;
-        private int vSelectedDebtsSolder = -1;
+        private int vSelectedIDPatient = -1;
         // L'objet d'accès aux données
         private OleDbSql SqlManager = new OleDbSql(Options.Instance.Path);
 
@@ -180,7 +180,7 @@ namespace PhoenixMoney.GUI
                 tb_DebtPayed.Enabled = true;
 
                 vSelectedDebts = (int)dgv_Dettes.SelectedRows[0].Cells["dette_patient"].Value;
-                vSelectedDebtsSolder = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
+                vSelectedIDPatient = (int)dgv_Dettes.SelectedRows[0].Cells["id_Patient"].Value;
             }
             catch (ArgumentOutOfRangeException)
             { /* Ignored Exception */ }
@@ -222,7 +222,7 @@ namespace PhoenixMoney.GUI
                 vSelectedDebts -= i;
 
                 // Préparation de la requete
-                string sqlR = "UPDATE PATIENT SET Dette_Patient = " + vSelectedDebts + " WHERE id_Patient = " + vSelectedDebtsSolder + ";";
+                string sqlR = "UPDATE PATIENT SET Dette_Patient = " + vSelectedDebts + " WHERE id_Patient = " + vSelectedIDPatient + ";";
 
                 // Execution
                 SqlManager.ExecuteNonQuery(sqlR);
