@@ -193,13 +193,13 @@ namespace PhoenixMoney.GUI
         /// <param name="e">Les aguments de l'évement</param>
         private void Click_Pay(object sender, EventArgs e)
         {
-            int i;
+            int amount;
 
             // Validation de la données
-            bool parse = Int32.TryParse(tb_DebtPayed.Text, out i);
+            bool parse = Int32.TryParse(tb_DebtPayed.Text, out amount);
 
             // Si ce n'est pas un nombre (ou s'il est négatif), on prévient l'utilisateur
-            if (!parse || i < 0)
+            if (!parse || amount < 0)
             {
                 MessageBox.Show("Veuillez n'entrer que des chiffres dans la case de payement!",
                     "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -210,16 +210,16 @@ namespace PhoenixMoney.GUI
             try
             {
                 // Calcul de la dette restante
-                if ((vSelectedDebts - i) < 0)
+                if ((vSelectedDebts - amount) < 0)
                 {
-                    MessageBox.Show("Le patient paye plus qu'il ne doit.\r\nIl doit " + vSelectedDebts + "€ et il paye " + i + "€",
+                    MessageBox.Show("Le patient paye plus qu'il ne doit.\r\nIl doit " + vSelectedDebts + "€ et il paye " + amount + "€",
                        "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     return;
                 }
 
                 // Soustraction
-                vSelectedDebts -= i;
+                vSelectedDebts -= amount;
 
                 // Préparation de la requete
                 string sqlR = "UPDATE PATIENT SET Dette_Patient = " + vSelectedDebts + " WHERE id_Patient = " + vSelectedIDPatient + ";";
