@@ -78,7 +78,7 @@ namespace PhoenixMoney.GUI
             {
                 try
                 {
-                    vPatientManager.SubDebt((Int32)vPatientManager.Debt);
+                    vPatientManager.SubDebt(vPatientManager.Debt);
 
                     vPatientManager.Update();
                     OleDbSql _Con = new OleDbSql(Options.Instance.Path);
