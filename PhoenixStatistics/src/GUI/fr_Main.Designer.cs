@@ -40,8 +40,8 @@ namespace PhoenixStatistics.GUI
             this.zgc_AgeMoyen = new ZedGraph.ZedGraphControl();
             this.gb_Ages = new System.Windows.Forms.GroupBox();
             this.lbl_AverageAge = new System.Windows.Forms.Label();
-            this.lbl_MaxAgeFemme = new System.Windows.Forms.Label();
-            this.lbl_MaxAgeHomme = new System.Windows.Forms.Label();
+            this.lbl_AverageAgeFemme = new System.Windows.Forms.Label();
+            this.lbl_AverageAgeHomme = new System.Windows.Forms.Label();
             this.tp_Sexes = new System.Windows.Forms.TabPage();
             this.ms_Menu = new System.Windows.Forms.MenuStrip();
             this.fichierToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -236,8 +236,8 @@ namespace PhoenixStatistics.GUI
             // gb_Ages
             // 
             this.gb_Ages.Controls.Add(this.lbl_AverageAge);
-            this.gb_Ages.Controls.Add(this.lbl_MaxAgeFemme);
-            this.gb_Ages.Controls.Add(this.lbl_MaxAgeHomme);
+            this.gb_Ages.Controls.Add(this.lbl_AverageAgeFemme);
+            this.gb_Ages.Controls.Add(this.lbl_AverageAgeHomme);
             this.gb_Ages.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gb_Ages.Location = new System.Drawing.Point(401, 261);
             this.gb_Ages.Name = "gb_Ages";
@@ -258,29 +258,29 @@ namespace PhoenixStatistics.GUI
             this.lbl_AverageAge.TabIndex = 2;
             this.lbl_AverageAge.Text = "label3";
             // 
-            // lbl_MaxAgeFemme
+            // lbl_AverageAgeFemme
             // 
-            this.lbl_MaxAgeFemme.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lbl_AverageAgeFemme.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.lbl_MaxAgeFemme.AutoSize = true;
-            this.lbl_MaxAgeFemme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_MaxAgeFemme.Location = new System.Drawing.Point(24, 212);
-            this.lbl_MaxAgeFemme.Name = "lbl_MaxAgeFemme";
-            this.lbl_MaxAgeFemme.Size = new System.Drawing.Size(41, 13);
-            this.lbl_MaxAgeFemme.TabIndex = 1;
-            this.lbl_MaxAgeFemme.Text = "label2";
+            this.lbl_AverageAgeFemme.AutoSize = true;
+            this.lbl_AverageAgeFemme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbl_AverageAgeFemme.Location = new System.Drawing.Point(24, 212);
+            this.lbl_AverageAgeFemme.Name = "lbl_AverageAgeFemme";
+            this.lbl_AverageAgeFemme.Size = new System.Drawing.Size(41, 13);
+            this.lbl_AverageAgeFemme.TabIndex = 1;
+            this.lbl_AverageAgeFemme.Text = "label2";
             // 
-            // lbl_MaxAgeHomme
+            // lbl_AverageAgeHomme
             // 
-            this.lbl_MaxAgeHomme.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.lbl_AverageAgeHomme.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.lbl_MaxAgeHomme.AutoSize = true;
-            this.lbl_MaxAgeHomme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl_MaxAgeHomme.Location = new System.Drawing.Point(24, 151);
-            this.lbl_MaxAgeHomme.Name = "lbl_MaxAgeHomme";
-            this.lbl_MaxAgeHomme.Size = new System.Drawing.Size(41, 13);
-            this.lbl_MaxAgeHomme.TabIndex = 0;
-            this.lbl_MaxAgeHomme.Text = "label1";
+            this.lbl_AverageAgeHomme.AutoSize = true;
+            this.lbl_AverageAgeHomme.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbl_AverageAgeHomme.Location = new System.Drawing.Point(24, 151);
+            this.lbl_AverageAgeHomme.Name = "lbl_AverageAgeHomme";
+            this.lbl_AverageAgeHomme.Size = new System.Drawing.Size(41, 13);
+            this.lbl_AverageAgeHomme.TabIndex = 0;
+            this.lbl_AverageAgeHomme.Text = "label1";
             // 
             // tp_Sexes
             // 
@@ -485,8 +485,8 @@ namespace PhoenixStatistics.GUI
         private ZedGraph.ZedGraphControl zgc_AgeMoyen;
         private System.Windows.Forms.GroupBox gb_Ages;
         private System.Windows.Forms.Label lbl_AverageAge;
-        private System.Windows.Forms.Label lbl_MaxAgeFemme;
-        private System.Windows.Forms.Label lbl_MaxAgeHomme;
+        private System.Windows.Forms.Label lbl_AverageAgeFemme;
+        private System.Windows.Forms.Label lbl_AverageAgeHomme;
         private System.Windows.Forms.MenuStrip ms_Menu;
         private System.Windows.Forms.ToolStripMenuItem fichierToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tsMenu_Ages;

@@ -282,8 +282,8 @@ namespace PhoenixStatistics.GUI
         {
             // On affiche aussi l'age des patients
             lbl_AverageAge.Text = "Age moyen des patients: " + vStatManager.AverageAge.ToString("0.00") + " ans";
-            lbl_MaxAgeFemme.Text = "Age moyen des femmes: " + vStatManager.AverageWomenAge.ToString("0.00") + " ans";
-            lbl_MaxAgeHomme.Text = "Age moyen des hommes: " + vStatManager.AverageMenAge.ToString("0.00") + " ans";
+            lbl_AverageAgeFemme.Text = "Age moyen des femmes: " + vStatManager.AverageWomenAge.ToString("0.00") + " ans";
+            lbl_AverageAgeHomme.Text = "Age moyen des hommes: " + vStatManager.AverageMenAge.ToString("0.00") + " ans";
 
             GraphPane myPane = zgc_AgeMoyen.GraphPane;
 

@@ -59,8 +59,8 @@ namespace Phoenix.Tests.Statistics
             Assert.Equal(new[] { "Hommes ( 1 - " + 33.33.ToString("0.00") + "%)", "Femmes ( 2 - " + 66.67.ToString("0.00") + "%)" },
                 FormDriver.Get<ZedGraphControl>(f, "zgc_Sex").GraphPane.CurveList.Select(c => c.Label.Text));
             Assert.Equal("Age moyen des patients: " + 40.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_AverageAge").Text);
-            Assert.Equal("Age moyen des femmes: " + 35.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_MaxAgeFemme").Text);
-            Assert.Equal("Age moyen des hommes: " + 50.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_MaxAgeHomme").Text);
+            Assert.Equal("Age moyen des femmes: " + 35.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_AverageAgeFemme").Text);
+            Assert.Equal("Age moyen des hommes: " + 50.0.ToString("0.00") + " ans", FormDriver.Get<System.Windows.Forms.Label>(f, "lbl_AverageAgeHomme").Text);
             f.Close();
         }
 
