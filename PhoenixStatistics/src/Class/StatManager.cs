@@ -49,10 +49,7 @@ namespace PhoenixStatistics.Class
                 SqlManager.Open();
                 for (int i = 1; i <= 12; i++)
                 {
-                    object Line = SqlManager.ExecuteScalar(Query + i.ToString());
-
-                    int result = (int)Line;
-                    vMeetingOnMonth[i-1] =  result;
+                    vMeetingOnMonth[i-1] = (int)SqlManager.ExecuteScalar(Query + i.ToString());
                 }
                 SqlManager.Close();
 
